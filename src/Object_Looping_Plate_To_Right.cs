@@ -1,0 +1,39 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves on local X/Y, scaled by SlowPercent, and snaps X back to ResetPositionX whenever world X
+/// is at or above ReachPostionX.
+/// </summary>
+public class Object_Looping_Plate_To_Right : MonoBehaviour {
+
+	public float MovingSpeedX;
+	public float MovingSpeedY;
+	
+	public float ResetPositionX;
+	public float ReachPostionX;
+	
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		if(CubeMotor.GameStart){
+			transform.Translate(MovingSpeedX * ActionInGameInfoSetup.SlowPercent * Time.deltaTime,MovingSpeedY * ActionInGameInfoSetup.SlowPercent * Time.deltaTime,0);			
+		}
+		
+		// ResetPositionX must be below ReachPostionX, or the reset repeats on every frame.
+		if(transform.position.x<ReachPostionX==false){Respawn();}
+	}
+	
+	[System.NonSerialized]
+	public static string ItemDir = "Left";
+	public void Respawn(){
+	
+	Vector3 position = transform.position;
+	position.x = ResetPositionX;
+	transform.position = position;
+	
+	}
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+
+[System.Serializable]
+public partial class SceneObjectFollowCameraPopBtn : MonoBehaviour {
+	
+	public Transform target;
+	public float ObjectOffsetX;
+	public float ObjectOffsetY;
+	public float ObjectOffsetZ;
+	
+	public float ObjectOffSetNewY;
+	
+	[System.NonSerialized]
+	public static bool MoveToTargetPosition = false;
+	
+	public virtual void Start () {
+		MoveToTargetPosition = false;
+	}
+	
+	public virtual void Update () {
+
+		if (MoveToTargetPosition == false) {
+			transform.position = new Vector3(transform.position.x, target.position.y - ObjectOffSetNewY, transform.position.z);
+		}
+		
+		if (MoveToTargetPosition == true) {
+        transform.position = new Vector3(target.position.x + ObjectOffsetX, transform.position.y, transform.position.z);
+		transform.position = new Vector3(transform.position.x, target.position.y + ObjectOffSetNewY, transform.position.z);
+		transform.position = new Vector3(transform.position.x, transform.position.y, target.position.z + ObjectOffsetZ);
+		}
+	}
+}

@@ -1,0 +1,34 @@
+[System.Serializable]
+public class Store_Skill_Add_F : UnityEngine.MonoBehaviour {
+	
+    public System.Int32 PlayerStyle;
+    
+    public Store_Skill_Add_F() {
+    }
+    
+    public virtual void Start() {
+        this.renderer.enabled = false;
+    }
+    
+    public virtual void LateUpdate() {
+        PlayerStyle = UnityEngine.PlayerPrefs.GetInt("PlayerStyle");
+        if (PlayerStyle == 1) {
+            this.renderer.enabled = false;
+        }
+        if (PlayerStyle == 2) {
+            this.renderer.enabled = false;
+        }
+        if (PlayerStyle == 3) {
+            this.renderer.enabled = false;
+        }
+        if (PlayerStyle == 4) {
+            this.renderer.enabled = false;
+        }
+        if (PlayerStyle == 5) {
+            this.renderer.enabled = false;
+        }
+    }
+    
+    public virtual void Main() {
+    }
+}
