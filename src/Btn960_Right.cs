@@ -158,12 +158,12 @@ public class Btn960_Right : MonoBehaviour
 
 	}
 
-	void UIOn()
+	public void UIOn()
 	{
 		
 	}	
 	
-	void UIOff()
+	public void UIOff()
 	{
 	
 	}	

@@ -63,7 +63,7 @@ public class BtnCalibrate : MonoBehaviour
 		
 	}
 	
-	void CaliOn() 
+	public void CaliOn() 
 	{
 		// Starts the shared touch delay first, so a second tap cannot open calibration twice.
 		ActionInGameInfoSetup TouchDelayReset = (ActionInGameInfoSetup) FindObjectOfType(typeof(ActionInGameInfoSetup));
@@ -84,12 +84,12 @@ public class BtnCalibrate : MonoBehaviour
 		guiTexture.enabled = true;
 	}	
 
-	void UIOff()
+	public void UIOff()
 	{
 		guiTexture.enabled = false;
 	}	
 	
-	void DestroyFCN()
+	public void DestroyFCN()
 	{
 		renderer.enabled = false;
 	}

@@ -35,7 +35,7 @@ public class SceneLoad_HomeOnly : MonoBehaviour
 			if (Physics.Raycast(ray, out hitInfo, 100f))
 			{
 				GameObject gameObject = ((Component)hitInfo.collider).gameObject;
-				if (((UnityEngine.Object)gameObject).tag == LoadingLevelTag)
+				if (gameObject.tag == LoadingLevelTag)
 				{
 					// Blocks navigation while the language switch is running.
 					if (!Home_Switch_Language_Btn.SwitchingLanguage)

@@ -24,7 +24,7 @@ public class SceneLoad_NoTag_BuyCancel_Classic : MonoBehaviour
 			if (Physics.Raycast(ray, out hitInfo, 100f))
 			{
 				GameObject gameObject = ((Component)hitInfo.collider).gameObject;
-				if (((UnityEngine.Object)gameObject).tag == TargetObjTag)
+				if (gameObject.tag == TargetObjTag)
 				{
 					StartCoroutine_Auto(Tutorial());
 				}

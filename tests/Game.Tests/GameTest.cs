@@ -1,0 +1,29 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+	/// <summary>Each test starts from an empty world, an empty PlayerPrefs store and the game's statics as first loaded.</summary>
+	public abstract class GameTest
+	{
+		protected readonly StringWriter Output = new StringWriter();
+
+		protected GameTest()
+		{
+			Host.Reset(null);
+			Host.Output = Output;
+			foreach (Type type in typeof(CubeMotor).Assembly.GetTypes())
+			{
+				if (type.IsGenericTypeDefinition) continue;
+				foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+				if (type.TypeInitializer != null) type.TypeInitializer.Invoke(null, null);
+			}
+		}
+	}
+}
