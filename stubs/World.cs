@@ -237,6 +237,7 @@ namespace UnityEngine
 		/// <summary>A copy of the object with its components' field values and its children, named NAME(Clone).</summary>
 		internal static Object Instantiate(Object original, Vector3? position, Quaternion? rotation)
 		{
+			if (!original) throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject source = original is Component ? ((Component)original).go : (GameObject)original;
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>();
 			GameObject clone = Copy(source, null, map);
@@ -363,6 +364,7 @@ namespace UnityEngine
 			return World.objects.FirstOrDefault(o => !o.destroyed && o.name == name && o.inScene)
 				?? World.objects.FirstOrDefault(o => !o.destroyed && o.name == name);
 		}
+		public static IEnumerable<Component> Components(GameObject go) { return go.components.ToList(); }
 		public static IList<string> Labels(GameObject go)
 		{
 			List<string> drawn;
