@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using GamePlayer;
 using UnityEngine;
 using Xunit;
 
@@ -24,6 +25,13 @@ namespace Game.Tests
 					if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
 				if (type.TypeInitializer != null) type.TypeInitializer.Invoke(null, null);
 			}
+		}
+
+		/// <summary>Runs player commands, one a line, and fails on a line the player could not take.</summary>
+		protected void Play(string commands)
+		{
+			new Player().Run(commands);
+			Assert.DoesNotContain("] line ", Output.ToString());
 		}
 	}
 }

@@ -8,20 +8,15 @@ namespace Game.Tests
 		[Fact]
 		public void FirstLaunchWritesDefaultsAndLoadsHomeOnlyOnce()
 		{
-			GameObject logo = Host.Create("Logo", true);
-			logo.AddComponent<Menu_Company_Logo>();
-			logo.AddComponent<Renderer>();
-			Host.Run(2.5f);
+			Play("object Logo Menu_Company_Logo Renderer\nwait 2.5");
 			Assert.Equal("ENG", PlayerPrefs.GetString("Language"));
 			foreach (string key in new[] { "Music", "Sound", "Vibration", "PlayerStyle", "PlayerStyle_1_Unlocked", "LV000Pass" })
 				Assert.Equal(1, PlayerPrefs.GetInt(key));
 			Assert.Equal(0, PlayerPrefs.GetInt("RemoveAD", -1));
 			Assert.Equal("1.0.2", PlayerPrefs.GetString("TinyMazeVer"));
-			Assert.Equal("Menu_Home", Application.loadedLevelName);
+			Assert.Contains("LoadLevel Menu_Home", Output.ToString());
 
-			PlayerPrefs.SetInt("Music", 0);
-			Host.Create("Logo", true).AddComponent<Menu_Company_Logo>().gameObject.AddComponent<Renderer>();
-			Host.Run(2.5f);
+			Play("pref Music 0\nobject Logo Menu_Company_Logo Renderer\nwait 2.5");
 			Assert.Equal(0, PlayerPrefs.GetInt("Music"));
 			Assert.Empty(Host.Errors);
 		}
