@@ -61,7 +61,7 @@ public class PlayerPrefsInformation : MonoBehaviour
 		SoundToggle = PlayerPrefs.GetInt("Sound");
 		Language = PlayerPrefs.GetString("Language");
 		Coins = PlayerPrefs.GetInt("Coins");
-		DoubleCoins = PlayerPrefs.GetInt("DoubleCoins");
+		DoubleCoins = PlayerPrefs.GetInt("DoubleCrystalsPrefs");
 		// Only styles 1 to 5 have power-up keys; any other value leaves the power levels from the
 		// previous style or frame unchanged.
 		PlayerStyle = PlayerPrefs.GetInt("PlayerStyle");
