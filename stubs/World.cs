@@ -228,8 +228,9 @@ namespace UnityEngine
 			{
 				if (!go.activeInHierarchy) continue;
 				if (type == typeof(GameObject)) return go;
+				// As in Unity, a disabled behaviour on an active object is still found.
 				Component c = go.GetComponent(type);
-				if (c != null && (!(c is Behaviour) || ((Behaviour)c).enabled)) return c;
+				if (c != null) return c;
 			}
 			return null;
 		}
