@@ -23,13 +23,10 @@ public class InGame_Music_Check : MonoBehaviour
 			AudioListener.pause		= false;
 
 
-		// Looks for the menu track by its "(Clone)" name, but the menu check renames its copy
-		// without that suffix.
-		GameObject objA				= GameObject.Find("Playback_Music_InMenu(Clone)");
-		GameObject objB				= GameObject.Find("Playback_Music_InGame(Clone)");
+		GameObject objA				= GameObject.Find("Playback_Music_InMenu");
+		GameObject objB				= GameObject.Find("Playback_Music_InGame");
 
-		// The in-game track is searched with "(Clone)" but created under a plain name, so this
-		// search finds nothing and each start spawns a new copy.
+		// The in-game track is spawned only when none exists yet.
 		if (!objB){
 			var spawnObject 		= (GameObject) Instantiate(PlaybackMusicPrefsOBJ, transform.position, transform.rotation);
 			spawnObject.transform.parent 				= GameObject.Find("Main Camera").transform;	
