@@ -69,7 +69,7 @@ namespace GamePlayer
 				case "object":
 				case "prefab":
 					GameObject go = Host.Create(Want(a, 1)[0], verb == "object");
-					foreach (string type in a.Skip(1)) go.AddComponent(Type(type));
+					foreach (string type in a.Skip(1)) Serialized(go.AddComponent(Type(type)));
 					break;
 				case "set": Set(Want(a, 2)[0], string.Join(" ", a.Skip(1))); break;
 				case "tag": Object(Want(a, 2)[0]).tag = a[1]; break;
@@ -107,6 +107,13 @@ namespace GamePlayer
 					break;
 				default: throw new ArgumentException("unknown command " + verb);
 			}
+		}
+
+		/// <summary>As an object saved in a scene: Unity's serializer gives its script's public strings "" rather than null.</summary>
+		static void Serialized(Component c)
+		{
+			foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+				if (f.FieldType == typeof(string) && !f.IsNotSerialized && f.GetValue(c) == null) f.SetValue(c, "");
 		}
 
 		static List<string> Want(List<string> a, int count)
