@@ -228,8 +228,9 @@ namespace UnityEngine
 			{
 				if (!go.activeInHierarchy) continue;
 				if (type == typeof(GameObject)) return go;
+				// As in Unity, a disabled behaviour is found; only inactive objects are skipped.
 				Component c = go.GetComponent(type);
-				if (c != null && (!(c is Behaviour) || ((Behaviour)c).enabled)) return c;
+				if (c != null) return c;
 			}
 			return null;
 		}
@@ -425,10 +426,22 @@ namespace UnityEngine
 		/// <summary>Presses on the object for one frame, holds it the given seconds, and releases it on the next frame.</summary>
 		public static void Tap(GameObject target, float holdSeconds)
 		{
-			Input.Press(target);
-			Frame();
+			Press(target);
 			int frames = (int)Math.Round(holdSeconds * 60f);
 			for (int i = 0; i < frames; i++) Frame();
+			Release();
+		}
+
+		/// <summary>Presses on the object for one frame; the press is held through the frames that follow until Release.</summary>
+		public static void Press(GameObject target)
+		{
+			Input.Press(target);
+			Frame();
+		}
+
+		/// <summary>Releases the held press on the next frame.</summary>
+		public static void Release()
+		{
 			Input.Release();
 			Frame();
 		}
