@@ -77,13 +77,17 @@ namespace UnityEngine
 		public void Play() { World.Log("Play " + (clip == null ? name : clip.name)); }
 	}
 
+	/// <summary>A clip lasts one second at speed 1; its speed scales how fast the rest of it plays.</summary>
 	public sealed class AnimationState
 	{
-		public float speed = 1f;
-		internal float endsAt = -1f;
+		float rate = 1f, left, at;
+		public float speed { get { return rate; } set { Advance(); rate = value; } }
+		internal void Play() { at = Time.time; left = 1f; }
+		internal bool playing { get { Advance(); return left > 0f; } }
+		void Advance() { left -= (Time.time - at) * rate; at = Time.time; }
 	}
 
-	/// <summary>A clip plays for one second of game time after Play (there is no clip data).</summary>
+	/// <summary>A clip plays for one second of game time at speed 1 after Play (there is no clip data).</summary>
 	public sealed class Animation : Behaviour
 	{
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
@@ -99,10 +103,10 @@ namespace UnityEngine
 		public bool Play(string animation)
 		{
 			World.Log("Animation.Play " + name + " " + animation);
-			this[animation].endsAt = Time.time + 1f;
+			this[animation].Play();
 			return true;
 		}
 		public bool Play() { return Play("default"); }
-		public bool IsPlaying(string name) { return Time.time < this[name].endsAt; }
+		public bool IsPlaying(string name) { return this[name].playing; }
 	}
 }
