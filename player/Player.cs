@@ -86,6 +86,8 @@ namespace GamePlayer
 				case "tilt": Input.acceleration = new Vector3(Number(Want(a, 3)[0]), Number(a[1]), Number(a[2])); break;
 				case "tap": Host.Tap(Object(Want(a, 1)[0]), 0f); break;
 				case "hold": Host.Tap(Object(Want(a, 2)[0]), Number(a[1])); break;
+				case "press": Host.Press(Object(Want(a, 1)[0])); break;
+				case "release": Host.Release(); break;
 				case "key": Host.Key((KeyCode)Enum.Parse(typeof(KeyCode), Want(a, 1)[0], true)); break;
 				case "enter": Contact("OnTriggerEnter", a, 0f); break;
 				case "exit": Contact("OnTriggerExit", a, 0f); break;
@@ -210,6 +212,7 @@ namespace GamePlayer
 		static void Show(GameObject go)
 		{
 			Say(go.name + ": " + (go.activeInHierarchy ? "active" : "inactive") + ", tag " + go.tag + ", position " + go.transform.position + ", scale " + go.transform.localScale);
+			if (go.transform.eulerAngles != Vector3.zero) Say("  rotation " + go.transform.eulerAngles);
 			Renderer r = go.renderer;
 			if (r != null) Say("  Renderer enabled " + r.enabled + ", texture " + Format(r.material.mainTexture) + ", color " + r.material.color);
 			GUITexture g = go.guiTexture;
