@@ -162,6 +162,7 @@ public class ActionInGameInfoSetup : MonoBehaviour {
 		LevelThisTimeRecord = 0;
 		MessageLanguageOn = false;
 		LevelRequireTime = SetupLevelPassRequireTime;
+		DextrousHands = TestInputDextrousHands;
 		InGamePause_C.TargetPlayPrefsPageName = SetupBackToManuName;
 		InGamePause_C.TargetPlyaerPrefsPageNumber = SetupBackToManuPageNumber;
 		ActionInGameInfoSetup.PopMessage = OptionPopMessage;
