@@ -426,10 +426,22 @@ namespace UnityEngine
 		/// <summary>Presses on the object for one frame, holds it the given seconds, and releases it on the next frame.</summary>
 		public static void Tap(GameObject target, float holdSeconds)
 		{
-			Input.Press(target);
-			Frame();
+			Press(target);
 			int frames = (int)Math.Round(holdSeconds * 60f);
 			for (int i = 0; i < frames; i++) Frame();
+			Release();
+		}
+
+		/// <summary>Presses on the object for one frame; the press is held through the frames that follow until Release.</summary>
+		public static void Press(GameObject target)
+		{
+			Input.Press(target);
+			Frame();
+		}
+
+		/// <summary>Releases the held press on the next frame.</summary>
+		public static void Release()
+		{
 			Input.Release();
 			Frame();
 		}
