@@ -115,7 +115,7 @@ namespace GamePlayer
 		static void Serialized(Component c)
 		{
 			foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
-				if (f.FieldType == typeof(string) && !f.IsNotSerialized && f.GetValue(c) == null) f.SetValue(c, "");
+				if (f.FieldType == typeof(string) && !f.IsDefined(typeof(NonSerializedAttribute), false) && f.GetValue(c) == null) f.SetValue(c, "");
 		}
 
 		static List<string> Want(List<string> a, int count)
