@@ -23,7 +23,6 @@ namespace UnityEngine
 		public bool enabled = true;
 		Material own;
 		public Material material { get { return own ?? (own = new Material { name = name }); } set { own = value; } }
-		public Material sharedMaterial { get { return material; } set { material = value; } }
 	}
 
 	public class GUIElement : Behaviour
@@ -73,7 +72,6 @@ namespace UnityEngine
 		public float volume = 1f;
 		public bool ignoreListenerVolume, loop;
 		public void PlayOneShot(AudioClip clip) { World.Log("PlayOneShot " + (clip == null ? "(none)" : clip.name)); }
-		public void PlayOneShot(AudioClip clip, float volumeScale) { PlayOneShot(clip); }
 		public void Play() { World.Log("Play " + (clip == null ? name : clip.name)); }
 	}
 
@@ -106,7 +104,6 @@ namespace UnityEngine
 			this[animation].Play();
 			return true;
 		}
-		public bool Play() { return Play("default"); }
 		public bool IsPlaying(string name) { return this[name].playing; }
 	}
 }

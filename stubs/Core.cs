@@ -37,8 +37,6 @@ namespace UnityEngine
 		internal bool activeSelf = true, inScene, kept, live;
 		public string tag = "Untagged";
 
-		public GameObject() : this("New Game Object") { }
-		public GameObject(string name) : this(name, true) { }
 		internal GameObject(string name, bool inScene)
 		{
 			this.name = name;
@@ -102,12 +100,6 @@ namespace UnityEngine
 			if (name.StartsWith("/")) name = name.Substring(1);
 			foreach (GameObject go in World.Scene())
 				if (go.name == name && go.activeInHierarchy) return go;
-			return null;
-		}
-		public static GameObject FindWithTag(string tag)
-		{
-			foreach (GameObject go in World.Scene())
-				if (go.tag == tag && go.activeInHierarchy) return go;
 			return null;
 		}
 	}
@@ -174,7 +166,6 @@ namespace UnityEngine
 		{
 			return World.StartCoroutine(this, (IEnumerator)World.Method(GetType(), methodName).Invoke(this, null));
 		}
-		public void StopAllCoroutines() { World.StopCoroutines(this); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { World.Invoke(this, methodName, time, repeatRate); }
 		public void Invoke(string methodName, float time) { World.Invoke(this, methodName, time, -1f); }
 		public void CancelInvoke() { World.CancelInvoke(this, null); }
@@ -201,11 +192,10 @@ namespace UnityEngine
 				position = p; rotation = r;
 			}
 		}
-		public int childCount { get { return children.Count; } }
 		public IEnumerator GetEnumerator() { return new List<Transform>(children).GetEnumerator(); }
 
-		public Vector3 localPosition { get { return localPos; } set { localPos = value; } }
-		public Quaternion localRotation { get { return localRot; } set { localRot = value; } }
+		internal Vector3 localPosition { get { return localPos; } set { localPos = value; } }
+		internal Quaternion localRotation { get { return localRot; } set { localRot = value; } }
 		public Vector3 localScale { get { return scale; } set { scale = value; } }
 		public Vector3 position
 		{
@@ -218,7 +208,6 @@ namespace UnityEngine
 			set { localRot = parent == null ? value : Quaternion.Inverse(parent.rotation) * value; }
 		}
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 localEulerAngles { get { return localRot.eulerAngles; } set { localRot = Quaternion.Euler(value); } }
 		public Vector3 forward
 		{
 			get { return rotation * Vector3.forward; }
@@ -241,22 +230,14 @@ namespace UnityEngine
 		}
 
 		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
-		public void Translate(Vector3 translation, Space relativeTo)
+		void Translate(Vector3 translation, Space relativeTo)
 		{
 			position += relativeTo == Space.World ? translation : rotation * translation;
 		}
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
 		public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
 
-		public void Rotate(Vector3 eulerAngles) { Rotate(eulerAngles, Space.Self); }
-		public void Rotate(Vector3 eulerAngles, Space relativeTo)
-		{
-			Quaternion q = Quaternion.Euler(eulerAngles);
-			if (relativeTo == Space.Self) localRot = localRot * q;
-			else rotation = q * rotation;
-		}
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
-		public void Rotate(float x, float y, float z, Space relativeTo) { Rotate(new Vector3(x, y, z), relativeTo); }
+		public void Rotate(float x, float y, float z) { localRot = localRot * Quaternion.Euler(x, y, z); }
 
 		public Transform Find(string name)
 		{

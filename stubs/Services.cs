@@ -17,7 +17,7 @@ namespace UnityEngine
 		public static float time { get; private set; }
 		public static float timeSinceLevelLoad { get; internal set; }
 		public static float realtimeSinceStartup { get; private set; }
-		public static int frameCount { get; private set; }
+		internal static int frameCount { get; private set; }
 
 		internal static void Reset() { timeScale = 1f; deltaTime = 0f; time = 0f; timeSinceLevelLoad = 0f; realtimeSinceStartup = 0f; frameCount = 0; }
 		internal static void Advance()
@@ -100,7 +100,6 @@ namespace UnityEngine
 		public static int GetInt(string key) { return Get(key, 0); }
 		public static int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
 		public static float GetFloat(string key) { return Get(key, 0f); }
-		public static float GetFloat(string key, float defaultValue) { return Get(key, defaultValue); }
 		public static string GetString(string key) { return Get(key, ""); }
 		public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
 		public static bool HasKey(string key) { return store.ContainsKey(key); }
@@ -118,7 +117,6 @@ namespace UnityEngine
 	{
 		public TouchPhase phase { get; internal set; }
 		public Vector2 position { get; internal set; }
-		public int fingerId { get { return 0; } }
 	}
 
 	public enum KeyCode { None, Space, Escape, Return, A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z }
@@ -143,8 +141,6 @@ namespace UnityEngine
 
 		public static Vector3 mousePosition { get { return new Vector3(Screen.width / 2, Screen.height / 2, 0f); } }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && down; }
-		public static bool GetMouseButton(int button) { return button == 0 && held; }
-		public static bool GetMouseButtonUp(int button) { return button == 0 && up; }
 		public static bool GetKeyDown(KeyCode key) { return keys.Contains(key); }
 		public static bool GetKeyDown(string name) { KeyCode key; return Enum.TryParse(name, true, out key) && keys.Contains(key); }
 		public static float GetAxis(string axisName) { return 0f; }
@@ -158,7 +154,6 @@ namespace UnityEngine
 				return new[] { new Touch { phase = phase, position = mousePosition } };
 			}
 		}
-		public static Touch GetTouch(int index) { return touches[index]; }
 	}
 
 	public static class Screen
@@ -194,7 +189,6 @@ namespace UnityEngine
 	public class GUIStyle
 	{
 		public Font font;
-		public int fontSize;
 	}
 
 	public class GUISkin

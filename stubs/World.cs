@@ -160,11 +160,6 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void StopCoroutines(MonoBehaviour owner)
-		{
-			foreach (Coroutine c in coroutines.Where(c => c.owner == owner).ToList()) { c.done = true; coroutines.Remove(c); }
-		}
-
 		internal static void Invoke(MonoBehaviour owner, string method, float time, float rate)
 		{
 			invokes.Add(new Invocation { owner = owner, method = method, at = Time.time + time, rate = rate });
@@ -259,8 +254,8 @@ namespace UnityEngine
 						f.SetValue(pair.Value, value);
 					}
 			}
-			if (!inFrame) Log("Instantiate " + source.name);
-			else { Log("Instantiate " + source.name); Live(clone); }
+			Log("Instantiate " + source.name);
+			if (inFrame) Live(clone);
 			return original is Component ? map[original] : clone;
 		}
 
