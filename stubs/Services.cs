@@ -223,7 +223,7 @@ namespace UnityEngine
 
 	public static class Resources
 	{
-		public static void UnloadUnusedAssets() { }
+		public static void UnloadUnusedAssets() { World.Log("Resources.UnloadUnusedAssets"); }
 	}
 
 	public static class AudioListener
