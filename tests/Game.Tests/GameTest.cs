@@ -14,6 +14,17 @@ namespace Game.Tests
 	{
 		protected readonly StringWriter Output = new StringWriter();
 
+		/// <summary>The skill-ring prefab on CubeMotor's seven ring fields of "Action Main Character".</summary>
+		protected const string Rings = @"prefab Ring Renderer
+set ""Action Main Character"".CubeMotor.InstantiateSkillRingA @Ring
+set ""Action Main Character"".CubeMotor.InstantiateSkillRingB @Ring
+set ""Action Main Character"".CubeMotor.InstantiateSkillRingC @Ring
+set ""Action Main Character"".CubeMotor.InstantiateSkillRingRedA @Ring
+set ""Action Main Character"".CubeMotor.InstantiateSkillRingRedB @Ring
+set ""Action Main Character"".CubeMotor.InstantiateSkillRingRedC @Ring
+set ""Action Main Character"".CubeMotor.InstantiateSkillRingRedD @Ring
+";
+
 		protected GameTest()
 		{
 			Host.Reset(null);

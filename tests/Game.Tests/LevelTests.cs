@@ -9,7 +9,6 @@ namespace Game.Tests
 	{
 		/// <summary>The objects the level's scripts find by name; the player character plays in GameMode 1.</summary>
 		const string Level = @"pref Music 1
-prefab Ring
 prefab Spark
 prefab AdRequest
 prefab AdShow
@@ -29,14 +28,7 @@ set ""Main Camera"".Action_InGameSound.AudioShock01 #ShockSD
 set ""Main Camera"".Action_InGameSound.AudioGameOverCloseDoor01 #DoorSD
 object ""Action Main Character"" CubeMotor InGameLifeCount Rigidbody Collider InGameInstantiateCollideSpark InGameInstantiateCollidePop InGameInstantiateCollideSparkGameOver
 set ""Action Main Character"".CubeMotor.GameModeInput 1
-set ""Action Main Character"".CubeMotor.InstantiateSkillRingA @Ring
-set ""Action Main Character"".CubeMotor.InstantiateSkillRingB @Ring
-set ""Action Main Character"".CubeMotor.InstantiateSkillRingC @Ring
-set ""Action Main Character"".CubeMotor.InstantiateSkillRingRedA @Ring
-set ""Action Main Character"".CubeMotor.InstantiateSkillRingRedB @Ring
-set ""Action Main Character"".CubeMotor.InstantiateSkillRingRedC @Ring
-set ""Action Main Character"".CubeMotor.InstantiateSkillRingRedD @Ring
-set ""Action Main Character"".InGameInstantiateCollideSpark.InstantiateSpark @Spark
+" + Rings + @"set ""Action Main Character"".InGameInstantiateCollideSpark.InstantiateSpark @Spark
 set ""Action Main Character"".InGameInstantiateCollidePop.InstantiateSpark @Spark
 set ""Action Main Character"".InGameInstantiateCollideSparkGameOver.InstantiateSpark @Spark
 set ""Action Main Character"".InGameLifeCount.RequestAdMobInterstitial @AdRequest

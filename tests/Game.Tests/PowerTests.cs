@@ -24,15 +24,7 @@ object ""Action Main Character"" CubeMotor
 object OBJ_UI_Calibration_Demo InGameObjUIDisplayCalibrateDemo Renderer
 object OBJ_UI_Calibration_Btn InGameObjUIDisplayCalibrateBtn Renderer
 object OBJ_UI_Calibration_BlackBackground InGamePauseBackground Renderer
-prefab Ring Renderer
-set ""Action Main Character"".CubeMotor.InstantiateSkillRingA @Ring
-set ""Action Main Character"".CubeMotor.InstantiateSkillRingB @Ring
-set ""Action Main Character"".CubeMotor.InstantiateSkillRingC @Ring
-set ""Action Main Character"".CubeMotor.InstantiateSkillRingRedA @Ring
-set ""Action Main Character"".CubeMotor.InstantiateSkillRingRedB @Ring
-set ""Action Main Character"".CubeMotor.InstantiateSkillRingRedC @Ring
-set ""Action Main Character"".CubeMotor.InstantiateSkillRingRedD @Ring
-";
+" + Rings;
 
 		const string Message = @"object OBJ_PopUpMessageBoard PopUpMessage Renderer
 object Prefab_Multi_PopUpMessageText InGameObjUIDisplay Renderer
