@@ -291,7 +291,7 @@ namespace UnityEngine
 			return go;
 		}
 
-		/// <summary>One frame: time, Awake and Start of new objects, FixedUpdate, contacts and taps,
+		/// <summary>One frame: time, Awake, Main and Start of new objects, FixedUpdate, contacts and taps,
 		/// Update, coroutines and invokes, LateUpdate, OnGUI, then the end-of-frame destroys and load.</summary>
 		internal static void Frame(Action<string> physics)
 		{
@@ -303,7 +303,7 @@ namespace UnityEngine
 			{
 				List<MonoBehaviour> fresh = Behaviours().Where(b => !b.started && b.awoken && Running(b)).ToList();
 				if (fresh.Count == 0) break;
-				foreach (MonoBehaviour b in fresh) if (!b.started && Running(b)) { b.started = true; Send(b, "Start", null); }
+				foreach (MonoBehaviour b in fresh) if (!b.started && Running(b)) { b.started = true; Send(b, "Main", null); Send(b, "Start", null); }
 			}
 			if (Time.timeScale > 0f) Broadcast("FixedUpdate");
 			physics("contacts");

@@ -198,6 +198,29 @@ wait 2");
 		}
 
 		[Fact]
+		public void LevelIconShowsSavedStarsOpenOrKeepsItsTexture()
+		{
+			string icons = "";
+			foreach (string[] icon in new[] { new[] { "Two", "LV004Sum", "LV003Pass", "0" },
+				new[] { "Passed", "LV005Sum", "LV004Pass", "0" }, new[] { "Shut", "LV006Sum", "LV005Pass", "0" },
+				new[] { "Bonus", "CLV001Sum", "LV004Pass", "1" } })
+				icons += "object " + icon[0] + " ObjectTexture_Stars Renderer\n"
+					+ "set " + icon[0] + ".ObjectTexture_Stars.PlayerPrefsLevelSum " + icon[1] + "\n"
+					+ "set " + icon[0] + ".ObjectTexture_Stars.LevelPassCheckName " + icon[2] + "\n"
+					+ "set " + icon[0] + ".ObjectTexture_Stars.UnlockStarsReqiurement " + icon[3] + "\n"
+					+ "set " + icon[0] + ".ObjectTexture_Stars.Unlocked #Unlocked\n"
+					+ "set " + icon[0] + ".ObjectTexture_Stars.Stars2 #Stars2\n";
+			Play("pref LV003Pass 1\npref LV004Pass 1\npref LV004Sum 2\n" + icons + "wait 0.1");
+			Assert.Equal("Stars2", Texture("Two").name);
+			Assert.Equal("Unlocked", Texture("Passed").name);
+			Assert.Null(Texture("Shut"));
+			Assert.Null(Texture("Bonus"));
+
+			Play("pref UnlockAllLevels 1\n" + icons.Replace("object ", "object All").Replace("set ", "set All") + "wait 0.1");
+			Assert.Equal("Unlocked", Texture("AllShut").name);
+		}
+
+		[Fact]
 		public void LevelSumsGiveStarTotalIconsAndLabel()
 		{
 			Play(@"pref LV001Pass 1
