@@ -64,10 +64,10 @@ public class InGamePause_A : MonoBehaviour{
 	
 		ActionInGameInfoSetup infoSetup;
 	if(InGameFinishedTrigger.HitGoal==true && ActionInGameInfoSetup.MessageOn == false) {
-		// A record of 0 means no best time exists yet. Only a faster time overwrites it and is
-		// saved.
+		// A record of 0 means no best time exists yet. Only a better time overwrites it and is
+		// saved: a faster one, or in classic (time left) a higher one.
 		if(ActionInGameInfoSetup.LevelLastTimeRecord==0 ||
-		ActionInGameInfoSetup.LevelLastTimeRecord > InGameFinishedDisplayRecordTime.NewTimeRecord)
+		(CubeMotor.GameMode == 2 ? ActionInGameInfoSetup.LevelLastTimeRecord < InGameFinishedDisplayRecordTime.NewTimeRecord : ActionInGameInfoSetup.LevelLastTimeRecord > InGameFinishedDisplayRecordTime.NewTimeRecord))
 				{
 				print("FINISH LEVEL WITH NEW RECORD : Save NEW TIME RECORD to PlayerPrefs");
 				ActionInGameInfoSetup.LevelLastTimeRecord=InGameFinishedDisplayRecordTime.NewTimeRecord;

@@ -198,7 +198,7 @@ public class InGamePause_B : MonoBehaviour {
 				print("LOADING NEXT LEVEL"+ActionInGameInfoSetup.SYSNextLevel);
 				Script_Sound_on.SoundClick();
 				// Save Record To PlayerPrefs
-				if((ActionInGameInfoSetup.LevelLastTimeRecord==0) || !(ActionInGameInfoSetup.LevelLastTimeRecord <= InGameFinishedDisplayRecordTime.NewTimeRecord)) { 
+				if((ActionInGameInfoSetup.LevelLastTimeRecord==0) || (CubeMotor.GameMode == 2 ? ActionInGameInfoSetup.LevelLastTimeRecord < InGameFinishedDisplayRecordTime.NewTimeRecord : !(ActionInGameInfoSetup.LevelLastTimeRecord <= InGameFinishedDisplayRecordTime.NewTimeRecord))) { 
 					print("NEW RECORD OK : Save NEW TIME RECORD to PlayerPrefs");				
 					ActionInGameInfoSetup.LevelLastTimeRecord = InGameFinishedDisplayRecordTime.NewTimeRecord;				
 					var ScriptGameActionInfo = (ActionInGameInfoSetup) GameObject.Find("Action Game Information").GetComponent(typeof(ActionInGameInfoSetup));

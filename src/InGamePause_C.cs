@@ -56,9 +56,10 @@ public class InGamePause_C : MonoBehaviour {
 			  && ActionInGameInfoSetup.MessageOn == false ) {//System.2		
 			   	
 		// A stored record of 0 means no time has been saved yet, so any goal time is taken;
-		// otherwise a lower time wins. For example 12.5 replaces 14.0, but 15.0 does not.
+		// otherwise a lower time wins (in classic, the time left, a higher one). For example 12.5
+		// replaces 14.0, but 15.0 does not.
 		if ( ( InGameFinishedTrigger.HitGoal == true )
-			&& ( ActionInGameInfoSetup.LevelLastTimeRecord == 0 || ( ActionInGameInfoSetup.LevelLastTimeRecord > InGameFinishedDisplayRecordTime.NewTimeRecord ) )
+			&& ( ActionInGameInfoSetup.LevelLastTimeRecord == 0 || ( CubeMotor.GameMode == 2 ? ActionInGameInfoSetup.LevelLastTimeRecord < InGameFinishedDisplayRecordTime.NewTimeRecord : ActionInGameInfoSetup.LevelLastTimeRecord > InGameFinishedDisplayRecordTime.NewTimeRecord ) )
 			){
 				
 				print ("SAVE NEW TIME RECORD to PlayerPrefs");

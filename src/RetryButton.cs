@@ -69,9 +69,9 @@ public class RetryButton : MonoBehaviour{
 		ActionInGameInfoSetup infoSetup;
 	if(InGameFinishedTrigger.HitGoal==true && ActionInGameInfoSetup.MessageOn == false) {
 		// A stored record of 0 means no time has been recorded yet. Otherwise only a strictly
-		// lower (faster) time replaces it.
+		// better time replaces it: lower (faster), or in classic (time left) higher.
 		if(ActionInGameInfoSetup.LevelLastTimeRecord==0 ||
-		ActionInGameInfoSetup.LevelLastTimeRecord > InGameFinishedDisplayRecordTime.NewTimeRecord)
+		(CubeMotor.GameMode == 2 ? ActionInGameInfoSetup.LevelLastTimeRecord < InGameFinishedDisplayRecordTime.NewTimeRecord : ActionInGameInfoSetup.LevelLastTimeRecord > InGameFinishedDisplayRecordTime.NewTimeRecord))
 				{
 				print("FINISH LEVEL WITH NEW RECORD : Save NEW TIME RECORD to PlayerPrefs");
 				ActionInGameInfoSetup.LevelLastTimeRecord=InGameFinishedDisplayRecordTime.NewTimeRecord;

@@ -156,6 +156,17 @@ object Crystal3 OBJ_Crystal_Trigger Collider
 			Assert.Empty(Host.Errors);
 		}
 
+		[Theory]
+		[InlineData("OBJ_UIBtn_Restart")]
+		[InlineData("OBJ_UIBtn_NextLevel")]
+		[InlineData("OBJ_UIBtn_BackToMenu")]
+		public void ResultButtonKeepsTheHigherClassicRecord(string button)
+		{
+			PlayLevel("set \"Action Main Character\".CubeMotor.GameModeInput 2\npref LV015Record 58.0\n" + Goal + "wait 4\ntap " + button + "\nwait 0.5");
+			Assert.Equal(58f, PlayerPrefs.GetFloat("LV015Record"));
+			Assert.Contains("LoadLevel", Output.ToString());
+		}
+
 		[Fact]
 		public void NextShowsTheUnseenTipFirstThenLoadsTheNextLevel()
 		{
