@@ -32,12 +32,12 @@ public class Action_ObjectShockSolidNot_GameOver : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Runs at most one vibration at a time: CubeMotor.VibrateTGL stays set for 0.3 s of real time,
-	/// and nothing happens once InGameLifeCount.GameOverTag is set.
+	/// Vibrates only with the Vibration setting 1, at most one vibration at a time: CubeMotor.VibrateTGL
+	/// stays set for 0.3 s of real time, and nothing happens once InGameLifeCount.GameOverTag is set.
 	/// </summary>
 	public virtual IEnumerator VibrateFCN ()
 	{
-		if (!CubeMotor.VibrateTGL && !InGameLifeCount.GameOverTag) {
+		if (PlayerPrefs.GetInt ("Vibration") == 1 && !CubeMotor.VibrateTGL && !InGameLifeCount.GameOverTag) {
 		CubeMotor.VibrateTGL = true;
 		Handheld.Vibrate ();
 		// Waits on real time, so the lock still clears if the game is paused or time is scaled

@@ -188,6 +188,8 @@ public class Action_ObjectShockSolid_Classic_GameOver : MonoBehaviour
                 
             //player feel shock once and lose all lives
             InGameLifeCount.LifeCount = 0;
+            var w = (InGameLifeCount)FindObjectOfType(typeof(InGameLifeCount));
+            StartCoroutine_Auto(w.GameOverAction());
             
             //reset delay
             yield return StartCoroutine(Wait.WaitForSecRealtime(0.3f));

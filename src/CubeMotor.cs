@@ -400,7 +400,7 @@ public class CubeMotor : MonoBehaviour
 				print ("Time Up,GAME OVER!!");
 				InGameLifeCount.LifeCount = 0;
 				InGameLifeCount.GameOverTag = true;
-				Handheld.Vibrate ();
+				if (PlayerPrefs.GetInt ("Vibration") == 1) Handheld.Vibrate ();
 				StartCoroutine (ShakeCameraFCN ());
 				InGameLifeCount LifeOBJ = (InGameLifeCount)FindObjectOfType (typeof(InGameLifeCount));
 				StartCoroutine (LifeOBJ.GameOverAction ());

@@ -126,6 +126,7 @@ object OBJ_UI_BlackBackground InGamePauseBackground Renderer
 			Assert.True(InGameLifeCount.GameOverTag);
 			Assert.Equal(0, InGameLifeCount.LifeCount);
 			Assert.Equal(1, PlayerPrefs.GetInt("PlayerDeathCountForAdMobInterstitial"));
+			Assert.DoesNotContain("Vibrate", Output.ToString());
 			Assert.Empty(Host.Errors);
 		}
 
@@ -191,17 +192,19 @@ set Coin.InGameCoinTrigger.InstantiateOBJ @FX
 		}
 
 		[Theory]
-		[InlineData(0, true)]
-		[InlineData(1, false)]
-		public void GameOverHazardEndsTheRunAndTheFourthDeathShowsAnAdUnlessRemoved(int removeAd, bool shown)
+		[InlineData("Action_ObjectShockSolidNot_GameOver", "enter \"Action Main Character\" Laser", 0, true)]
+		[InlineData("Action_ObjectShockSolidNot_GameOver", "enter \"Action Main Character\" Laser", 1, false)]
+		[InlineData("Action_ObjectShockSolid_Classic_GameOver", "touch \"Action Main Character\" Laser 0.5", 0, true)]
+		public void GameOverHazardEndsTheRunAndTheFourthDeathShowsAnAdUnlessRemoved(string hazard, string contact, int removeAd, bool shown)
 		{
 			Play(Level + "pref PlayerDeathCountForAdMobInterstitial 3\npref AdMobReady 1\npref RemoveAD " + removeAd
-				+ "\nobject Laser Action_ObjectShockSolidNot_GameOver Renderer Collider\n" + Calibrate + "enter \"Action Main Character\" Laser");
+				+ "\nobject Laser " + hazard + " Renderer Collider\n" + Calibrate + contact);
 			Assert.Equal(0, InGameLifeCount.LifeCount);
 			Assert.True(InGameLifeCount.GameOverTag);
 			Play("wait 2");
 			Assert.Equal(0, PlayerPrefs.GetInt("PlayerDeathCountForAdMobInterstitial"));
 			Assert.Equal(shown, Output.ToString().Contains("Instantiate AdShow"));
+			Assert.DoesNotContain("Vibrate", Output.ToString());
 			Assert.Empty(Host.Errors);
 		}
 	}
