@@ -23,8 +23,8 @@ public class Buy_FreeCubes_Dismiss : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Reacts on press, not release, unlike the other board buttons; it hides only the main board
-	/// object.
+	/// Reacts on press, not release, unlike the other board buttons; like No, it hides all four
+	/// board parts and clears the lock set by the board.
 	/// </summary>
 	void OnMouseDown () {
 
@@ -36,8 +36,11 @@ public class Buy_FreeCubes_Dismiss : MonoBehaviour {
 			Buy_FreeCubes_MessageBoard MessageBoard = (Buy_FreeCubes_MessageBoard)GameObject.Find ("OBJ_PopUpMessage_Store").GetComponent (typeof(Buy_FreeCubes_MessageBoard));
 			
 			StartCoroutine (MessageBoard.RendererDisable ());
+			foreach (string part in new string[] { "OBJ_PopUpMessage_Store_Text", "OBJ_PopUpMessage_Store_BTN", "OBJ_PopUpMessage_Store_BTN2" })
+				StartCoroutine (((Buy_FreeCubes_MessageBoard)GameObject.Find (part).GetComponent (typeof(Buy_FreeCubes_MessageBoard))).RendererDisable ());
 			
 			MessageOn = false;
+			PlayerPrefs.SetInt("IAP_Processing" , 0);
 			
 			// Play SD
 			Action_InMenu_Seound RunPlaybackClick = (Action_InMenu_Seound)GameObject.Find ("Action Main Camera").GetComponent (typeof(Action_InMenu_Seound));

@@ -16,9 +16,6 @@ public class PlayerPrefsInformation : MonoBehaviour
 
 	public int DoubleCoins;
 
-	/// <summary>
-	/// Never read from PlayerPrefs here, so it keeps whatever value is set on the component.
-	/// </summary>
 	public int UnlockAllLevels;
 
 	public int PlayerStyle;
@@ -62,6 +59,7 @@ public class PlayerPrefsInformation : MonoBehaviour
 		Language = PlayerPrefs.GetString("Language");
 		Coins = PlayerPrefs.GetInt("Coins");
 		DoubleCoins = PlayerPrefs.GetInt("DoubleCrystalsPrefs");
+		UnlockAllLevels = PlayerPrefs.GetInt("UnlockAllLevels");
 		// Only styles 1 to 5 have power-up keys; any other value leaves the power levels from the
 		// previous style or frame unchanged.
 		PlayerStyle = PlayerPrefs.GetInt("PlayerStyle");

@@ -226,6 +226,7 @@ tap Slow");
 			PlayerPrefsInformation info = Host.Find("Info").GetComponent<PlayerPrefsInformation>();
 			Assert.Equal(7000, info.Coins);
 			Assert.Equal(1, info.DoubleCoins);
+			Assert.Equal(1, info.UnlockAllLevels);
 			Assert.Empty(Host.Errors);
 		}
 	}

@@ -33,6 +33,7 @@ object OBJ_PopUpMessage_Store_Text Buy_FreeCubes_MessageBoard Store_Language_Aut
 set OBJ_PopUpMessage_Store_Text.Store_Language_AutoSwitch_Social.ENG_RateUs #RateUsText
 object OBJ_PopUpMessage_Store_BTN Buy_FreeCubes_MessageBoard Buy_FreeCubes_Click Renderer Animation Collider
 object OBJ_PopUpMessage_Store_BTN2 Buy_FreeCubes_MessageBoard Buy_FreeCubes_DismissNo Renderer Animation Collider
+object X Buy_FreeCubes_Dismiss Collider
 prefab Share
 set OBJ_PopUpMessage_Store_BTN.Buy_FreeCubes_Click.iOSNativeFacebook @Share
 ";
@@ -124,7 +125,12 @@ set OBJ_PopUpMessage_Store_BTN.Buy_FreeCubes_Click.iOSNativeFacebook @Share
 			Assert.True(Host.Find("OBJ_PopUpMessage_Store_BTN").renderer.enabled);
 			Assert.Equal("RateUsText", Texture("OBJ_PopUpMessage_Store_Text"));
 
-			Play("wait 0.6\ntap OBJ_PopUpMessage_Store_BTN\nwait 0.5");
+			Play("wait 0.6\ntap X\nwait 0.5");
+			Assert.Equal(0, PlayerPrefs.GetInt("IAP_Processing"));
+			Assert.False(Host.Find("OBJ_PopUpMessage_Store_Text").renderer.enabled);
+			Assert.False(Host.Find("OBJ_PopUpMessage_Store_BTN").renderer.enabled);
+
+			Play("tap RateBtn\nwait 0.6\ntap OBJ_PopUpMessage_Store_BTN\nwait 0.5");
 			Assert.Contains("OpenURL https://itunes.apple.com/app/id000000000", Output.ToString());
 			Assert.Equal(1500, PlayerPrefs.GetInt("Coins"));
 			Assert.Equal(1, PlayerPrefs.GetInt("RateUS"));
