@@ -197,26 +197,24 @@ wait 2");
 			Assert.Equal(60f, Host.Find("Cam").transform.position.x, 2);
 		}
 
+		static string Icon(string name, string sum, string pass, int starsNeeded)
+		{
+			string set = "set " + name + ".ObjectTexture_Stars.";
+			return "object " + name + " ObjectTexture_Stars Renderer\n" + set + "PlayerPrefsLevelSum " + sum + "\n" + set + "LevelPassCheckName " + pass + "\n"
+				+ set + "UnlockStarsReqiurement " + starsNeeded + "\n" + set + "Unlocked #Unlocked\n" + set + "Stars2 #Stars2\n";
+		}
+
 		[Fact]
 		public void LevelIconShowsSavedStarsOpenOrKeepsItsTexture()
 		{
-			string icons = "";
-			foreach (string[] icon in new[] { new[] { "Two", "LV004Sum", "LV003Pass", "0" },
-				new[] { "Passed", "LV005Sum", "LV004Pass", "0" }, new[] { "Shut", "LV006Sum", "LV005Pass", "0" },
-				new[] { "Bonus", "CLV001Sum", "LV004Pass", "1" } })
-				icons += "object " + icon[0] + " ObjectTexture_Stars Renderer\n"
-					+ "set " + icon[0] + ".ObjectTexture_Stars.PlayerPrefsLevelSum " + icon[1] + "\n"
-					+ "set " + icon[0] + ".ObjectTexture_Stars.LevelPassCheckName " + icon[2] + "\n"
-					+ "set " + icon[0] + ".ObjectTexture_Stars.UnlockStarsReqiurement " + icon[3] + "\n"
-					+ "set " + icon[0] + ".ObjectTexture_Stars.Unlocked #Unlocked\n"
-					+ "set " + icon[0] + ".ObjectTexture_Stars.Stars2 #Stars2\n";
-			Play("pref LV003Pass 1\npref LV004Pass 1\npref LV004Sum 2\n" + icons + "wait 0.1");
+			Play("pref LV003Pass 1\npref LV004Pass 1\npref LV004Sum 2\n" + Icon("Two", "LV004Sum", "LV003Pass", 0) + Icon("Passed", "LV005Sum", "LV004Pass", 0)
+				+ Icon("Shut", "LV006Sum", "LV005Pass", 0) + Icon("Bonus", "CLV001Sum", "LV004Pass", 1) + "wait 0.1");
 			Assert.Equal("Stars2", Texture("Two").name);
 			Assert.Equal("Unlocked", Texture("Passed").name);
 			Assert.Null(Texture("Shut"));
 			Assert.Null(Texture("Bonus"));
 
-			Play("pref UnlockAllLevels 1\n" + icons.Replace("object ", "object All").Replace("set ", "set All") + "wait 0.1");
+			Play("pref UnlockAllLevels 1\n" + Icon("AllShut", "LV006Sum", "LV005Pass", 0) + "wait 0.1");
 			Assert.Equal("Unlocked", Texture("AllShut").name);
 		}
 
