@@ -88,6 +88,7 @@ namespace GamePlayer
 				case "hold": Host.Tap(Object(Want(a, 2)[0]), Number(a[1])); break;
 				case "press": Host.Press(Object(Want(a, 1)[0])); break;
 				case "release": Host.Release(); break;
+				case "swipe": Swipe(Want(a, 1)[0]); break;
 				case "key": Host.Key((KeyCode)Enum.Parse(typeof(KeyCode), Want(a, 1)[0], true)); break;
 				case "enter": Contact("OnTriggerEnter", a, 0f); break;
 				case "exit": Contact("OnTriggerExit", a, 0f); break;
@@ -192,6 +193,15 @@ namespace GamePlayer
 				return new Vector3(p[0], p[1], p[2]);
 			}
 			return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>A touch on no object that begins mid-screen, moves a third of the screen's width left or right over four frames, and ends.</summary>
+		static void Swipe(string way)
+		{
+			if (way != "left" && way != "right") throw new ArgumentException("swipe wants left or right");
+			Host.Press(null);
+			for (int i = 0; i < 4; i++) Host.Move(new Vector3((way == "left" ? -1f : 1f) * Screen.width / 12f, 0f, 0f));
+			Host.Release();
 		}
 
 		void Contact(string message, List<string> a, float seconds)

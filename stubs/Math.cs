@@ -144,6 +144,7 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
+		public static float Abs(float f) { return Math.Abs(f); }
 		public static float Clamp01(float v) { return v < 0f ? 0f : v > 1f ? 1f : v; }
 		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
 		public static float Sin(float f) { return (float)Math.Sin(f); }

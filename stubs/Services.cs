@@ -121,25 +121,27 @@ namespace UnityEngine
 
 	public enum KeyCode { None, Space, Escape, Return, A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z }
 
-	/// <summary>Set by the host: the tilt, keys, and one pointer that is pressed on an object, held and released.</summary>
+	/// <summary>Set by the host: the tilt, keys, and one pointer that is pressed mid-screen (on an object or none), held, moved and released.</summary>
 	public static class Input
 	{
 		public static Vector3 acceleration { get; set; }
 		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
 		internal static GameObject pointer;
-		internal static bool down, held, up;
+		internal static bool down, held, up, moved;
+		internal static Vector3 position;
 
 		internal static void Reset() { acceleration = new Vector3(0f, 0f, -1f); keys.Clear(); pointer = null; down = held = up = false; }
-		internal static void Press(GameObject target) { pointer = target; down = held = true; up = false; }
+		internal static void Press(GameObject target) { pointer = target; down = held = true; up = false; position = new Vector3(Screen.width / 2, Screen.height / 2, 0f); }
+		internal static void Move(Vector3 by) { position = position + by; moved = true; }
 		internal static void Release() { held = false; up = true; }
 		internal static void EndFrame()
 		{
 			keys.Clear();
-			down = false;
+			down = moved = false;
 			if (up) { up = false; pointer = null; }
 		}
 
-		public static Vector3 mousePosition { get { return new Vector3(Screen.width / 2, Screen.height / 2, 0f); } }
+		public static Vector3 mousePosition { get { return position; } }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && down; }
 		public static bool GetKeyDown(KeyCode key) { return keys.Contains(key); }
 		public static bool GetKeyDown(string name) { KeyCode key; return Enum.TryParse(name, true, out key) && keys.Contains(key); }
@@ -150,7 +152,7 @@ namespace UnityEngine
 			get
 			{
 				if (touchCount == 0) return new Touch[0];
-				TouchPhase phase = up ? TouchPhase.Ended : down ? TouchPhase.Began : TouchPhase.Stationary;
+				TouchPhase phase = up ? TouchPhase.Ended : down ? TouchPhase.Began : moved ? TouchPhase.Moved : TouchPhase.Stationary;
 				return new[] { new Touch { phase = phase, position = mousePosition } };
 			}
 		}

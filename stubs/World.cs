@@ -441,6 +441,13 @@ namespace UnityEngine
 			Frame();
 		}
 
+		/// <summary>Moves the held press by the given pixels on the next frame, the touch's Moved phase.</summary>
+		public static void Move(Vector3 by)
+		{
+			Input.Move(by);
+			Frame();
+		}
+
 		public static void Key(KeyCode key)
 		{
 			Input.keys.Add(key);

@@ -205,6 +205,34 @@ wait 2");
 		}
 
 		[Fact]
+		public void SwipeTurnsOneLevelPageATapNoneAndTheStoreNoneDuringAPurchase()
+		{
+			Play(@"object Menu Scene_Swipe_Level Scene_Swipe_Detect
+set Menu.Scene_Swipe_Level.TargetPageNumberName PageLevelNumber
+object Icon Collider
+swipe left
+wait 0.2
+swipe left
+wait 0.2
+swipe right
+wait 0.2
+tap Icon
+wait 0.2");
+			Assert.Equal(2, PlayerPrefs.GetInt("PageLevelNumber"));
+			Assert.Contains("print: Forward to 3", Output.ToString());
+			Assert.Equal(4, Output.ToString().Split("print: ").Length);
+
+			Play(@"pref IAP_Processing 1
+object Store Scene_Swipe_Store Scene_Swipe_Detect
+set Store.Scene_Swipe_Store.TargetPageNumberName PageStoreNumber
+swipe left
+wait 0.2");
+			Assert.Equal(0, PlayerPrefs.GetInt("PageStoreNumber"));
+			Assert.Equal(0, PlayerPrefs.GetInt("Swipe_Left"));
+			Assert.Equal(4, Output.ToString().Split("print: ").Length);
+		}
+
+		[Fact]
 		public void LevelIconShowsSavedStarsOpenOrKeepsItsTexture()
 		{
 			Play("pref LV003Pass 1\npref LV004Pass 1\npref LV004Sum 2\n" + Icon("Two", "LV004Sum", "LV003Pass", 0) + Icon("Passed", "LV005Sum", "LV004Pass", 0)
