@@ -12,7 +12,7 @@ public class Background_Music_Check : MonoBehaviour
 
     public virtual void Start()
     {
-        GameObject Playback_Music_InMenu = GameObject.Find("Prefab_Music_InMenu");
+        GameObject Playback_Music_InMenu = GameObject.Find("Playback_Music_InMenu");
         GameObject Playback_Music_InGame = GameObject.Find("Playback_Music_InGame");
         // Spawns one music object under Main Camera and names it, so later scenes find it and skip
         // spawning.
