@@ -208,12 +208,12 @@ public class Buy_FreeCubes_RateUs : MonoBehaviour {
 		
 		
 		
-		// MessageOn is set true after the wait even when the check was already 1 and no board was
-		// shown. The next tap then goes to MessageBoardRedirect, which acts again as the "AGAIN"
-		// path.
+		// MessageOn is set true after the wait only when a board was shown. When the check was
+		// already 1, no board is shown and the next tap opens through MessageBoardOn again.
+		bool BoardShown = (MessageType == "RateUs" && RateUsCheck == 0) || (MessageType == "Facebook" && FacebookCheck == 0) || (MessageType == "Twitter" && TwitterCheck == 0);
 		yield return StartCoroutine(Wait.WaitForSecRealtime(0.3f));
 		
-		Buy_FreeCubes_Dismiss.MessageOn = true;
+		if(BoardShown) Buy_FreeCubes_Dismiss.MessageOn = true;
 		
 		MessageBtnDelay = false;
 		
