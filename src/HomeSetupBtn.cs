@@ -10,6 +10,8 @@ public class HomeSetupBtn : MonoBehaviour
 	/// </summary>
 	[System.NonSerialized]
 	public static bool SetupToggleUI;
+
+	private int prevFingerOnBtn;
 	
 	// Use this for initialization
 	public virtual void Start ()
@@ -26,13 +28,14 @@ public class HomeSetupBtn : MonoBehaviour
 				fingerOnBtn					++;
 		}
 		
-		// Fires on every frame a finger stays on the button, so a held touch keeps starting
-		// coroutines while the flag is unchanged during the 0.3 second wait.
-		if (fingerOnBtn > 0)
+		// Fires only on the frame a finger first lands on the button, so a held touch
+		// starts a single toggle coroutine.
+		if (fingerOnBtn > 0 && prevFingerOnBtn == 0)
 			if (SetupToggleUI == false)
 				StartCoroutine(UIOn());
 			else if (SetupToggleUI == true)
 				StartCoroutine(UIOff());
+		prevFingerOnBtn = fingerOnBtn;
 	}
 
 	public virtual void OnMouseDown() {
