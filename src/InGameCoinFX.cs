@@ -39,10 +39,9 @@ public class InGameCoinFX : MonoBehaviour
         {
             TriggerToggle = true;
             TriggerAnimationCheck = true;
-            // The spin plays on the object named OBJ_CoinA, while the end check reads this
-            // object's animation, so both must refer to the same clip.
-            var coin = GameObject.Find("OBJ_CoinA");
-            coin.animation.Play("Rotating");
+            // The spin plays on this object, and the end check reads this
+            // object's animation, so both refer to the same clip.
+            animation.Play("Rotating");
         }
     }
 
