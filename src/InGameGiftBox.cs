@@ -83,10 +83,9 @@ public class InGameGiftBox : MonoBehaviour
     {
         if(TriggerAlready == false)
         {
-            // The animation plays on the object named OBJ_GiftBox, but the finish check reads this
-            // object's animation.
-            var giftBox = GameObject.Find("OBJ_GiftBox");
-            giftBox.animation.Play("OpenBox");
+            // The animation plays on this object, whose animation the finish check
+            // also reads.
+            animation.Play("OpenBox");
             TriggerAlready = true;
             TriggerAnimationCheck = true;
         }
