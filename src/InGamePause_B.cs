@@ -235,6 +235,7 @@ public class InGamePause_B : MonoBehaviour {
 			InGameMenu.GamePaused=false;
 			InGameBtn_Pause.GamePaused=false;				
 			PlayerPrefs.SetInt("StorePageNumber",3);				
+			Time.timeScale = 1.0f;
 			InGameBackgroundFadeInOut.NextLevel = "Menu_Store";
 			InGameBackgroundFadeInOut BackgroundFade = (InGameBackgroundFadeInOut) FindObjectOfType(typeof(InGameBackgroundFadeInOut));		
 			StartCoroutine_Auto(BackgroundFade.FadeOutAndLoadLevel());						
