@@ -13,6 +13,9 @@ public class LaserChargerTrigger : MonoBehaviour {
 	public float LaserWidth;
 	public float LaserLength;
 	
+	private Coroutine resizeRoutine;
+	private bool resizeShrinking;
+	
 	
 	// Use this for initialization
 	void Start () {
@@ -23,10 +26,25 @@ public class LaserChargerTrigger : MonoBehaviour {
 		// The Decreased and Increased flags decide which of the two coroutines still has work to
 		// do. Once a step has finished, its coroutine skips its body.
 		if(!ActionInGameInfoSetup.PlayerFocusSlowOn){
-			StartCoroutine(LaserIncrease());	
+			if(!Increased && (resizeRoutine == null || resizeShrinking)){
+				if(resizeRoutine != null) StopCoroutine(resizeRoutine);
+				resizeShrinking = false;
+				resizeRoutine = StartCoroutine(LaserIncrease());
+			}
 		}
 		if(ActionInGameInfoSetup.PlayerFocusSlowOn){
-			StartCoroutine(LaserDecrease());
+			if(!Decreased && (resizeRoutine == null || !resizeShrinking)){
+				if(resizeRoutine != null) StopCoroutine(resizeRoutine);
+				resizeShrinking = true;
+				resizeRoutine = StartCoroutine(LaserDecrease());
+			}
+		}
+	}
+	
+	void OnDisable () {
+		if(resizeRoutine != null){
+			StopCoroutine(resizeRoutine);
+			resizeRoutine = null;
 		}
 	}
 	
@@ -61,6 +79,7 @@ public class LaserChargerTrigger : MonoBehaviour {
 			// run LaserIncrease once.
 			Decreased = true;
 			Increased = false;
+			resizeRoutine = null;
 		}
 	}
 	
@@ -94,6 +113,7 @@ public class LaserChargerTrigger : MonoBehaviour {
 			// Clearing Decreased lets the next entry into slow mode shrink the laser again.
 			Increased = true;
 			Decreased = false;
+			resizeRoutine = null;
 		}
 	}
 }

@@ -162,6 +162,7 @@ namespace UnityEngine
 	{
 		public Coroutine StartCoroutine(IEnumerator routine) { return World.StartCoroutine(this, routine); }
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return World.StartCoroutine(this, routine); }
+		public void StopCoroutine(Coroutine routine) { routine.done = true; }
 		public Coroutine StartCoroutine(string methodName)
 		{
 			return World.StartCoroutine(this, (IEnumerator)World.Method(GetType(), methodName).Invoke(this, null));
