@@ -103,6 +103,7 @@ public class LevelSettings2 : MonoBehaviour {
 	}
 	public virtual IEnumerator Start()
 	{
+		LevelInfoAutoFill();
 		// Reads with no default, so a level with no saved record gives 0.
 		LevelLastTimeRecord = PlayerPrefs.GetFloat( LevelRecordTimeName );
 		print( LevelLastTimeRecord );
