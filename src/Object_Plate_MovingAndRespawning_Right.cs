@@ -28,9 +28,9 @@ public class Object_Plate_MovingAndRespawning_Right : MonoBehaviour
     public virtual void Update()
     {
         if (CubeMotor.GameStart) transform.Translate(MovingSpeedX*Time.deltaTime, MovingSpeedY*Time.deltaTime, 0);
-        // Respawns whenever world X is at or below ReachPostionX, not only on the frame it
+        // Respawns whenever world X is at or above ReachPostionX, not only on the frame it
         // crosses.
-        if (!(transform.position.x > ReachPostionX)) Respawn();
+        if (!(transform.position.x < ReachPostionX)) Respawn();
     }
 
     public virtual void Respawn()
