@@ -26,6 +26,10 @@ public class PowerUp_LevelBarA : MonoBehaviour {
 	public virtual	void Start(){
 		LoadingTGL	=	false;
 	}
+
+	void OnEnable(){
+		LoadingTGL	=	false;
+	}
 	
 	/// <summary>
 	/// Re-reads the selected style about every 0.3 seconds of real time instead of every step.
