@@ -15,6 +15,12 @@ public class PowerUp_LevelBarB : MonoBehaviour
 		return;
 	}
 	
+	public virtual void  OnEnable ()
+	{
+		LoadingTGL = false;
+		return;
+	}
+	
 	/// <summary>
 	/// Reads "PlayerStyle" once, then holds LoadingTGL true for 0.3 s of real time, so only one of
 	/// these coroutines runs at a time and the key is read about three times a second rather than
