@@ -15,6 +15,11 @@ public class PowerUp_LevelBarC : MonoBehaviour
 		return;
 	}
 	
+	private void OnDisable ()
+	{
+		LoadingTGL = false;
+	}
+	
 	/// <summary>
 	/// Reads "PlayerStyle" and then keeps LoadingTGL set for 0.3 s of unscaled time, so at most one
 	/// read is in flight and PlayerPrefs is not hit on every physics step.
