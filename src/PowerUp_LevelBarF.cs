@@ -18,6 +18,10 @@ public class PowerUp_LevelBarF : MonoBehaviour {
 		LoadingTGL = false;
 	}
 
+	void OnDisable () {
+		LoadingTGL = false;
+	}
+
 	public IEnumerator LoadingPrefsFCN () {
 		LoadingTGL = true;
 		PlayerStyle = PlayerPrefs.GetInt ("PlayerStyle");
