@@ -15,6 +15,12 @@ public class PowerUp_LevelBarD : MonoBehaviour
 		return;
 	}
 	
+	public virtual void  OnEnable ()
+	{
+		LoadingTGL = false;
+		return;
+	}
+	
 	/// <summary>
 	/// Throttles the "PlayerStyle" read: set the flag, read, wait 0.3 s of real time, clear the
 	/// flag. This keeps a single coroutine alive and works while timeScale is 0.

@@ -15,6 +15,12 @@ public class PowerUp_LevelBarE : MonoBehaviour
 		return;
 	}
 	
+	public virtual void  OnEnable ()
+	{
+		LoadingTGL = false;
+		return;
+	}
+	
 	/// <summary>
 	/// Holds LoadingTGL for 0.3 s of real time after reading "PlayerStyle", so only one refresh
 	/// runs at once and a pause with timeScale 0 does not stall it.
