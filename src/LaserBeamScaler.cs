@@ -10,17 +10,39 @@ public class LaserBeamScaler : MonoBehaviour
 
     public float LaserWidth;
 
+    private Coroutine resizeRoutine;
+
+    private bool resizeShrinking;
+
     public virtual void Start()
     {
     }
 
     public virtual void Update()
     {
-        // Exactly one of these two calls runs each frame. A coroutine is started every frame, but
-        // its guard flag is set only after the final step. So while a ramp is still running, each
-        // new frame starts another copy from its first value.
-        if (!ActionInGameInfoSetup.PlayerFocusSlowOn) StartCoroutine_Auto(LaserIncrease());
-        if (ActionInGameInfoSetup.PlayerFocusSlowOn) StartCoroutine_Auto(LaserDecrease());
+        // A ramp is started only when none runs in that direction; a running ramp the other
+        // way is stopped first, so one ramp at a time sets the scale.
+        if (!ActionInGameInfoSetup.PlayerFocusSlowOn && !Increased && (resizeRoutine == null || resizeShrinking))
+        {
+            if (resizeRoutine != null) StopCoroutine(resizeRoutine);
+            resizeShrinking = false;
+            resizeRoutine = StartCoroutine_Auto(LaserIncrease());
+        }
+        if (ActionInGameInfoSetup.PlayerFocusSlowOn && !Decreased && (resizeRoutine == null || !resizeShrinking))
+        {
+            if (resizeRoutine != null) StopCoroutine(resizeRoutine);
+            resizeShrinking = true;
+            resizeRoutine = StartCoroutine_Auto(LaserDecrease());
+        }
+    }
+
+    public virtual void OnDisable()
+    {
+        if (resizeRoutine != null)
+        {
+            StopCoroutine(resizeRoutine);
+            resizeRoutine = null;
+        }
     }
 
     /// <summary>
@@ -54,6 +76,7 @@ public class LaserBeamScaler : MonoBehaviour
             // direction has finished.
             Decreased = true;
             Increased = false;
+            resizeRoutine = null;
         }
     }
 
@@ -83,6 +106,7 @@ public class LaserBeamScaler : MonoBehaviour
             transform.localScale = new Vector3(3.6f, 1, LaserWidth);
             Increased = true;
             Decreased = false;
+            resizeRoutine = null;
         }
     }
 
