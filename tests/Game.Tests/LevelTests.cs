@@ -152,6 +152,16 @@ object OBJ_UI_BlackBackground InGamePauseBackground Renderer
 		}
 
 		[Fact]
+		public void PausedNoAdsButtonOpensTheStorePageWithTimeRunning()
+		{
+			Play(Level + Calibrate + "object OBJ_PopUpMessage_IAP_Icon PopUpMessage_IAP_Loading Renderer\ntap OBJ_UIBtnAlwaysOn_Pause\nwait 0.6\ntap OBJ_UIBtn_NextLevel\nwait 1");
+			Assert.Contains("LoadLevel Menu_Store", Output.ToString());
+			Assert.Equal(3, PlayerPrefs.GetInt("StorePageNumber"));
+			Assert.Equal(1f, Time.timeScale);
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
 		public void CrystalsAndCoinsCountOnceAndGo()
 		{
 			Play(Level + @"prefab FX
@@ -160,9 +170,13 @@ set Crystal1.OBJ_Crystal_Trigger.InstantiateBlink @FX
 object Crystal2 OBJ_Crystal_Trigger Collider
 object Coin InGameCoinTrigger Collider
 set Coin.InGameCoinTrigger.InstantiateOBJ @FX
+object OBJ_CoinA InGameCoinFX Renderer Animation Collider
+object OBJ_CoinB InGameCoinFX Renderer Animation Collider
 " + Calibrate);
 			Assert.Equal(2, ActionInGameInfoSetup.TotalCoinsNumberInLevel);
-			Play("enter \"Action Main Character\" Crystal1\nenter \"Action Main Character\" Coin\nwait 0.6");
+			Play("enter \"Action Main Character\" Crystal1\nenter \"Action Main Character\" Coin\nenter \"Action Main Character\" OBJ_CoinB\nwait 0.6");
+			Assert.Contains("Animation.Play OBJ_CoinB Rotating", Output.ToString());
+			Assert.DoesNotContain("OBJ_CoinA Rotating", Output.ToString());
 			Assert.Equal(2, ActionInGameInfoSetup.TotalCoinsCollectedInLevel);
 			Assert.Null(Find("Crystal1"));
 			Assert.Null(Find("Coin"));

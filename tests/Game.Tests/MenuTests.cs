@@ -88,20 +88,22 @@ tap Speaker");
 			Assert.Equal("SpeakerOn", Texture("Speaker").name);
 		}
 
-		[Fact]
-		public void InGameMusicCheckKeepsOneGameTrackAndRemovesMenuTrack()
+		[Theory]
+		[InlineData("InGame_Music_Check")]
+		[InlineData("Background_Music_Check")]
+		public void InGameMusicCheckKeepsOneGameTrackAndRemovesMenuTrack(string check)
 		{
-			Play(@"pref Music 1
+			Play($@"pref Music 1
 prefab Music_Prefab AudioSource
 prefab Game_Music AudioSource
 object ""Action Main Camera"" Action_InMenu_Seound InMenu_Music_Check
 set ""Action Main Camera"".InMenu_Music_Check.PlaybackMusicPrefsOBJ @Music_Prefab
 wait 0.1
-object ""Main Camera"" InGame_Music_Check
-set ""Main Camera"".InGame_Music_Check.PlaybackMusicPrefsOBJ @Game_Music
+object ""Main Camera"" {check}
+set ""Main Camera"".{check}.PlaybackMusicPrefsOBJ @Game_Music
 wait 0.1
-object Check2 InGame_Music_Check
-set Check2.InGame_Music_Check.PlaybackMusicPrefsOBJ @Game_Music
+object Check2 {check}
+set Check2.{check}.PlaybackMusicPrefsOBJ @Game_Music
 wait 0.1");
 			Assert.Equal(1, Count("Playback_Music_InGame"));
 			Assert.Equal(0, Count("Playback_Music_InMenu"));

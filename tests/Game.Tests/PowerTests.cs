@@ -189,6 +189,9 @@ wait 1");
 set Plate.Object_Plate_Looping_Horizontal.MovingSpeedX 2
 set Plate.Object_Plate_Looping_Horizontal.ReachPostionX 5
 set Plate.Object_Plate_Looping_Horizontal.ResetPositionX -5
+object RightPlate Object_Plate_MovingAndRespawning_Right
+set RightPlate.Object_Plate_MovingAndRespawning_Right.MovingSpeedX 2
+set RightPlate.Object_Plate_MovingAndRespawning_Right.ReachPostionX 3
 object Rotor Object_Rotating
 set Rotor.Object_Rotating.RotateY 10
 object Grinder_Head_Animator Grinder_Sound
@@ -206,6 +209,7 @@ wait 1");
 
 			Play("key Space\nwait 4");
 			Assert.Equal(-2f, plate.position.x, 1);
+			Assert.InRange(Host.Find("RightPlate").transform.position.x, 1.8f, 2f);
 			Assert.Equal(40f, rotor.eulerAngles.y, 0);
 			Assert.Contains("Animation.Play Grinder V1_On", Output.ToString());
 			Assert.Contains("Animation.Play Looper Looping", Output.ToString());

@@ -156,5 +156,28 @@ set OBJ_PopUpMessage_Store_BTN.Buy_FreeCubes_Click.iOSNativeFacebook @Share
 			Assert.Equal(500, PlayerPrefs.GetInt("Coins"));
 			Assert.Equal(1, PlayerPrefs.GetInt("FacebookBonus"));
 		}
+
+		[Fact]
+		public void ATakenBonusOpensNoBoardSoTheNextTapOpensOneAndPaysNothing()
+		{
+			Play(Store + FreeCrystalBoards + @"pref RateUS 1
+object RateBtn Buy_FreeCubes_RateUs Renderer Collider
+set RateBtn.Buy_FreeCubes_RateUs.MessageType RateUs
+object FbBtn Buy_FreeCubes_RateUs Renderer Collider
+set FbBtn.Buy_FreeCubes_RateUs.MessageType Facebook
+set FbBtn.Buy_FreeCubes_RateUs.iOSNativeFacebook @Share
+wait 0.1
+tap FbBtn
+wait 0.6
+tap X
+tap RateBtn
+wait 0.6
+tap FbBtn
+wait 0.6");
+			Assert.Contains("OpenURL http://rate.example/app", Output.ToString());
+			Assert.Equal(0, PlayerPrefs.GetInt("Coins"));
+			Assert.Equal(0, PlayerPrefs.GetInt("FacebookBonus"));
+			Assert.True(Host.Find("OBJ_PopUpMessage_Store").renderer.enabled);
+		}
 	}
 }
