@@ -46,10 +46,9 @@ public class Object_Plate_MovingAndRespawning_Down_A : MonoBehaviour
     public virtual void Respawn()
     {
         // Only Z is reset. X and Y keep their current values.
-        float p0 = ResetPositionZ;
-        Vector3 _UnityDev_35 = transform.position;
-        _UnityDev_35.z = p0;
-        transform.position = _UnityDev_35;
+        Vector3 position = transform.position;
+        position.z = ResetPositionZ;
+        transform.position = position;
     }
 
     public virtual void Main()

@@ -34,10 +34,9 @@ public class Object_Plate_MovingAndRespawning_Left : MonoBehaviour
 
     public virtual void Respawn()
     {
-        float p1 = ResetPositionX;
-        Vector3 _UnityDev_36 = transform.position;
-        _UnityDev_36.x = p1;
-        transform.position = _UnityDev_36;
+        Vector3 position = transform.position;
+        position.x = ResetPositionX;
+        transform.position = position;
     }
 
     public virtual void Main()

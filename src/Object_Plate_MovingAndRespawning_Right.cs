@@ -35,10 +35,9 @@ public class Object_Plate_MovingAndRespawning_Right : MonoBehaviour
 
     public virtual void Respawn()
     {
-        float p0 = ResetPositionX;
-        Vector3 _UnityDev_37 = transform.position;
-        _UnityDev_37.x = p0;
-        transform.position = _UnityDev_37;
+        Vector3 position = transform.position;
+        position.x = ResetPositionX;
+        transform.position = position;
     }
 
     public virtual void Main()

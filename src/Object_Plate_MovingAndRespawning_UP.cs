@@ -44,10 +44,9 @@ public class Object_Plate_MovingAndRespawning_UP : MonoBehaviour
     public virtual void Respawn()
     {
         // Only Z is reset. X and Y stay where the motion left them.
-        float p2 = ResetPositionZ;
-        Vector3 _UnityDev_38 = transform.position;
-        _UnityDev_38.z = p2;
-        transform.position = _UnityDev_38;
+        Vector3 position = transform.position;
+        position.z = ResetPositionZ;
+        transform.position = position;
     }
 
     public virtual void Main()

@@ -42,10 +42,9 @@ public class Object_Plate_MovingAndRespawning_UP_A : MonoBehaviour
     public virtual void Respawn()
     {
         // X and Y are left unchanged by the reset.
-        float p3 = ResetPositionZ;
-        Vector3 _UnityDev_39 = transform.position;
-        _UnityDev_39.z = p3;
-        transform.position = _UnityDev_39;
+        Vector3 position = transform.position;
+        position.z = ResetPositionZ;
+        transform.position = position;
     }
 
     public virtual void Main()

@@ -31,10 +31,9 @@ public class Test_Object_Opacity : MonoBehaviour
             // Fades per frame, not per second. After 32 frames alpha is -1 and the object is
             // destroyed.
             alpha -= 8;
-            float _UnityDev_40 = alpha/255;
-            Color _UnityDev_43 = objRenderer.material.color;
-            _UnityDev_43.a = _UnityDev_40;
-            objRenderer.material.color = _UnityDev_43;
+            Color color = objRenderer.material.color;
+            color.a = alpha/255;
+            objRenderer.material.color = color;
             // Reading material makes a per-object material copy, so other renderers keep their
             // colour.
             if (!(objRenderer.material.color.a > 0)) Destroy(gameObject);
