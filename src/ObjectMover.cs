@@ -25,14 +25,14 @@ public class ObjectMover : MonoBehaviour {
 			{
 				// Translate works in local space by default, so a rotated object can leave the
 				// axis checked above.
-				transform.Translate( (float)0, (float)0, ( -Time.deltaTime ) * speed );
+				transform.Translate( 0f, 0f, ( -Time.deltaTime ) * speed );
 			}
 		}
 		if ( goMove == 0 )
 		{
 			if ( !( transform.position.x < -38 ) )
 			{
-				transform.Translate( ( -Time.deltaTime ) * speed, (float)0, (float)0 );
+				transform.Translate( ( -Time.deltaTime ) * speed, 0f, 0f );
 			}
 		}
 	}

@@ -44,10 +44,10 @@ public class PlayerPrefsInformation : MonoBehaviour
 		Application.targetFrameRate = 60;
 		// Cast to float before dividing; integer division would truncate the ratio, e.g. 1920/1080
 		// gives 1 instead of 1.78.
-		float num = Screen.width;
-		float num2 = Screen.height;
-		float num3 = num / num2;
-		MonoBehaviour.print(RuntimeServices.op_Addition("Screen Ratio = ", num3));
+		float width = Screen.width;
+		float height = Screen.height;
+		float ratio = width / height;
+		MonoBehaviour.print(RuntimeServices.op_Addition("Screen Ratio = ", ratio));
 	}
 
 	public virtual void Update()

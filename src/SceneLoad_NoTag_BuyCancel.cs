@@ -31,9 +31,9 @@ public class SceneLoad_NoTag_BuyCancel : MonoBehaviour
 	public virtual IEnumerator IAPCheck()
 	{
 		TimeToggle = true;
-		int num = PlayerPrefs.GetInt("RemoveAD");
+		int RemoveAD = PlayerPrefs.GetInt("RemoveAD");
 		// Once RemoveAD is 1 this starts a fade on every check until the scene changes.
-		if (num == 1)
+		if (RemoveAD == 1)
 		{
 			MonoBehaviour.print("IAP success! Go back to menu");
 			PlayerPrefs.SetInt("IAP_Processing", 0);

@@ -66,7 +66,7 @@ public class TouchCalibrationOverlay : MonoBehaviour
 	{
 		if (Screen.height == 320)
 		{
-			transform.localScale = new Vector3(-0.5f, -0.8f, (float)0);
+			transform.localScale = new Vector3(-0.5f, -0.8f, 0f);
 		}
 	}
 
@@ -74,20 +74,20 @@ public class TouchCalibrationOverlay : MonoBehaviour
 	{
 		dir.x = 0f - Input.acceleration.y;
 		dir.z = Input.acceleration.x;
-		int num = 0;
-		int num2 = 0;
+		int fingers = 0;
+		int i = 0;
 		Touch[] touches = Input.touches;
 		int length = touches.Length;
-		while (num2 < length)
+		while (i < length)
 		{
-			if (touches[num2].phase != TouchPhase.Ended && touches[num2].phase != TouchPhase.Canceled && guiTexture.HitTest((Vector3)touches[num2].position))
+			if (touches[i].phase != TouchPhase.Ended && touches[i].phase != TouchPhase.Canceled && guiTexture.HitTest(touches[i].position))
 			{
-				num++;
+				fingers++;
 			}
-			num2++;
+			i++;
 		}
 		// TouchDelay stops one held touch from starting GoCalibrating again on every frame.
-		if (num > 0 && !TouchDelay && CalibrationOK && InCalibrating && !BtnCalibrate.ResetDelay)
+		if (fingers > 0 && !TouchDelay && CalibrationOK && InCalibrating && !BtnCalibrate.ResetDelay)
 		{
 			StartCoroutine_Auto(GoCalibrating());
 		}
@@ -209,7 +209,7 @@ public class TouchCalibrationOverlay : MonoBehaviour
 		while ((double)FadeTimer < (double)fadeSpeed)
 		{
 			Color color = guiTexture.color;
-			color.a = Mathf.Lerp(0.5f, (float)0, FadeTimer / fadeSpeed);
+			color.a = Mathf.Lerp(0.5f, 0f, FadeTimer / fadeSpeed);
 			guiTexture.color = color;
 			yield return null;
 			FadeTimer += Time.deltaTime;
