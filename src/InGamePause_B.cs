@@ -41,10 +41,10 @@ public class InGamePause_B : MonoBehaviour {
     // STRAT start
     // ############################################	
 	public virtual void Start (){
-		int fua = PlayerPrefs.GetInt("RateUS");
+		int RateUsCheck = PlayerPrefs.GetInt("RateUS");
 		// A player who already has RateUS set to 1 skips the end-of-level tip on every level
 		// except Bonus_LV006, whose tip also grants the coin bonus.
-		if(fua==1 &&(ActionInGameInfoSetup.OptionPopMesssageNamePrefs !="Bonus_LV006")){ PopMessageAlready =true; }
+		if(RateUsCheck==1 &&(ActionInGameInfoSetup.OptionPopMesssageNamePrefs !="Bonus_LV006")){ PopMessageAlready =true; }
 		IAP_RefreshBTNTGL=false;
 		TouchDelayBtn=false;
 		RemoveAD = PlayerPrefs.GetInt("RemoveAD");
@@ -179,8 +179,8 @@ public class InGamePause_B : MonoBehaviour {
 				Script_Sound_on.SoundClickHint();	
 				if(ActionInGameInfoSetup.OptionPopMesssageNamePrefs == "Bonus_LV006") {
 					print("You got bonus 200 Qubes!");
-					var fub = (ActionInGameInfoSetup) GameObject.Find("Action Game Information").GetComponent(typeof(ActionInGameInfoSetup));
-					fub.Tutorial_CollectAllCoinsBonus();
+					var ScriptGameActionInfo = (ActionInGameInfoSetup) GameObject.Find("Action Game Information").GetComponent(typeof(ActionInGameInfoSetup));
+					ScriptGameActionInfo.Tutorial_CollectAllCoinsBonus();
 				}	
 				PlayerPrefs.SetString("" + ActionInGameInfoSetup.OptionPopMesssageNamePrefs +"","NotEmpty");		
 				PopMessageAlready =true;
