@@ -16,7 +16,7 @@ public class Background_Music_Check : MonoBehaviour
         GameObject Playback_Music_InGame = GameObject.Find("Playback_Music_InGame");
         // Spawns one music object under Main Camera and names it, so later scenes find it and skip
         // spawning.
-        if (!(bool) Playback_Music_InGame)
+        if (!Playback_Music_InGame)
         {
             GameObject Playback_Music_InGameA = (GameObject) Instantiate(PlaybackMusicPrefsOBJ, transform.position, transform.rotation);
             // Needs an active object named "Main Camera", or Find returns null.

@@ -18,7 +18,7 @@ public class Background_Music_Check_InGame : MonoBehaviour
         GameObject Music_InMenu = GameObject.Find("Music_InMenu");
         // Spawns the in-game music under Main Camera when none is found, then removes any menu
         // music.
-        if (!(bool) Music_InGame)
+        if (!Music_InGame)
         {
             GameObject Playback_Music_InGameA = (GameObject) Instantiate(PlaybackMusicPrefsOBJ, transform.position, transform.rotation);
             Playback_Music_InGameA.transform.parent = GameObject.Find("Main Camera").transform;

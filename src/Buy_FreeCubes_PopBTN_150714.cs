@@ -28,15 +28,15 @@ public class Buy_FreeCubes_PopBTN_150714 : MonoBehaviour
 		TimerTGL = false;
 		if (MessageType == "RateUs" && RateUsCheck == 1)
 		{
-			((Component)this).renderer.material.mainTexture = RateUsOk;
+			renderer.material.mainTexture = RateUsOk;
 		}
 		if (MessageType == "Facebook" && FacebookCheck == 1)
 		{
-			((Component)this).renderer.material.mainTexture = FacebookOk;
+			renderer.material.mainTexture = FacebookOk;
 		}
 		if (MessageType == "Twitter" && TwitterCheck == 1)
 		{
-			((Component)this).renderer.material.mainTexture = TwitterOk;
+			renderer.material.mainTexture = TwitterOk;
 		}
 	}
 	
@@ -63,15 +63,15 @@ public class Buy_FreeCubes_PopBTN_150714 : MonoBehaviour
 		TwitterCheck = PlayerPrefs.GetInt("TwitterBonus");
 		if (MessageType == "RateUs" && RateUsCheck == 1)
 		{
-			((Component)this).renderer.material.mainTexture = RateUsOk;
+			renderer.material.mainTexture = RateUsOk;
 		}
 		if (MessageType == "Facebook" && FacebookCheck == 1)
 		{
-			((Component)this).renderer.material.mainTexture = FacebookOk;
+			renderer.material.mainTexture = FacebookOk;
 		}
 		if (MessageType == "Twitter" && TwitterCheck == 1)
 		{
-			((Component)this).renderer.material.mainTexture = TwitterOk;
+			renderer.material.mainTexture = TwitterOk;
 		}
 		yield return new WaitForSeconds(0.1f);
 		TimerTGL = false;
@@ -154,7 +154,7 @@ public class Buy_FreeCubes_PopBTN_150714 : MonoBehaviour
 			print("Post Facebook agagin!!");
 			// The instantiated object is renamed so the clone suffix is dropped. Code that
 			// searches by name can then find it.
-			GameObject OBJ_Facebook = (GameObject) Instantiate(iOSNativeFacebook, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			GameObject OBJ_Facebook = (GameObject) Instantiate(iOSNativeFacebook, transform.position, transform.rotation);
 			OBJ_Facebook.name = "iOSNativeFacebook";
 		}
 		if (MessageType == "Twitter" && TwitterCheck == 0)
@@ -174,7 +174,7 @@ public class Buy_FreeCubes_PopBTN_150714 : MonoBehaviour
 		if (MessageType == "Twitter" && TwitterCheck == 1)
 		{
 			print("Post Twitter agagin!!");
-			GameObject OBJ_Twitter = (GameObject) Instantiate(iOSNativeTwitter, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			GameObject OBJ_Twitter = (GameObject) Instantiate(iOSNativeTwitter, transform.position, transform.rotation);
 			OBJ_Twitter.name = "iOSNativeTwitter";
 		}
 		yield return StartCoroutine(Wait.WaitForSecRealtime(0.3f));
@@ -226,7 +226,7 @@ public class Buy_FreeCubes_PopBTN_150714 : MonoBehaviour
 			StartCoroutine_Auto(PopUpMessageBoardTextOBJ.RendererDisable());
 			StartCoroutine_Auto(PopUpMessageBoardBTNOBJ.RendererDisable());
 			StartCoroutine_Auto(PopUpMessageBoardBTN2OBJ.RendererDisable());
-			GameObject OBJ_Facebook = (GameObject) Instantiate(iOSNativeFacebook, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			GameObject OBJ_Facebook = (GameObject) Instantiate(iOSNativeFacebook, transform.position, transform.rotation);
 			OBJ_Facebook.name = "iOSNativeFacebook";
 			int intFBCoin = PlayerPrefs.GetInt("Coins");
 			intFBCoin += 500;
@@ -241,7 +241,7 @@ public class Buy_FreeCubes_PopBTN_150714 : MonoBehaviour
 			StartCoroutine_Auto(PopUpMessageBoardTextOBJ.RendererDisable());
 			StartCoroutine_Auto(PopUpMessageBoardBTNOBJ.RendererDisable());
 			StartCoroutine_Auto(PopUpMessageBoardBTN2OBJ.RendererDisable());
-			GameObject OBJ_Twitter = (GameObject) Instantiate(iOSNativeTwitter, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			GameObject OBJ_Twitter = (GameObject) Instantiate(iOSNativeTwitter, transform.position, transform.rotation);
 			OBJ_Twitter.name = "iOSNativeTwitter";
 			int intTTCoin = PlayerPrefs.GetInt("Coins");
 			intTTCoin += 500;

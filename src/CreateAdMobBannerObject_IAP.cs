@@ -31,7 +31,7 @@ public class CreateAdMobBannerObject_IAP : MonoBehaviour
 
         // A banner destroyed above tests false here, so with RemoveAD at 0 a fresh one is spawned
         // after the wait.
-        if (RemoveAD == 0 && !(bool) AdMobBannerObject)
+        if (RemoveAD == 0 && !AdMobBannerObject)
         {
             print("iOS Loading AdmobBanner");
             GameObject AdMobSmartBanner = (GameObject) Instantiate(PrefabOBJ_ActionAdMobBanner, transform.position, transform.rotation);
@@ -51,7 +51,7 @@ public class CreateAdMobBannerObject_IAP : MonoBehaviour
     {
         GameObject Unibill_System = GameObject.Find("Prefab_Unibill_System");
         int AdMobReady = PlayerPrefs.GetInt("AdMobReady");
-        if (!(bool) Unibill_System && AdMobReady == 1)
+        if (!Unibill_System && AdMobReady == 1)
         {
             print("iOS Loading Unibill System");
             GameObject Unibill_SystemA = (GameObject) Instantiate(PrefabOBJ_Unibill_System, transform.position, transform.rotation);

@@ -193,19 +193,19 @@ public class InGameBtn_Pause : MonoBehaviour
 		InGamePauseBackground inGamePauseBackground = (InGamePauseBackground)GameObject.Find("OBJ_UI_BlackBackground").GetComponent(typeof(InGamePauseBackground));
 		StartCoroutine(inGamePauseBackground.FadeOut());
 		GameObject gameObject = GameObject.Find("OBJ_UIBtn_Restart");
-		if ((bool)gameObject)
+		if (gameObject)
 		{
 			InGamePause_A inGamePause_A = (InGamePause_A)gameObject.GetComponent(typeof(InGamePause_A));
 			inGamePause_A.BtnOff();
 		}
 		GameObject gameObject2 = GameObject.Find("OBJ_UIBtn_BackToMenu");
-		if ((bool)gameObject2)
+		if (gameObject2)
 		{
 			InGamePause_C inGamePause_C = (InGamePause_C)gameObject2.GetComponent(typeof(InGamePause_C));
 			inGamePause_C.BtnOff();
 		}
 		GameObject gameObject3 = GameObject.Find("OBJ_UIBtn_NextLevel");
-		if ((bool)gameObject3)
+		if (gameObject3)
 		{
 			InGamePause_B inGamePause_B = (InGamePause_B)gameObject3.GetComponent(typeof(InGamePause_B));
 			inGamePause_B.BtnOff();

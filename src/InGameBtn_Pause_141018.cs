@@ -55,7 +55,7 @@ public class InGameBtn_Pause_141018 : MonoBehaviour {
 
 		// Pausing is blocked during a touch delay, calibration, finish, goal hit or damage delay.
 		// Each of these would otherwise fight over Time.timeScale.
-		if ( ActionInGameInfoSetup.TouchDelayBtn == (bool)false && GamePaused == (bool)false && BtnCalibrate.InCalibrate == (bool)false && InGameCalibration.InCalibrating == (bool)false && InGameFinishedTrigger.GameFinished == (bool)false && InGameFinishedTrigger.HitGoal == (bool)false && ActionInGameInfoSetup.DamageDelay == (bool)false)
+		if ( ActionInGameInfoSetup.TouchDelayBtn == false && GamePaused == false && BtnCalibrate.InCalibrate == false && InGameCalibration.InCalibrating == false && InGameFinishedTrigger.GameFinished == false && InGameFinishedTrigger.HitGoal == false && ActionInGameInfoSetup.DamageDelay == false)
 		{	
 			// TouchDelayFCN runs on this behaviour, so stopping or destroying this object also
 			// stops the delay.
@@ -65,7 +65,7 @@ public class InGameBtn_Pause_141018 : MonoBehaviour {
 		
 		// Resuming skips the HitGoal and DamageDelay checks, so a paused game can always be
 		// resumed unless it is finished or calibrating.
-		if ( ActionInGameInfoSetup.TouchDelayBtn == (bool)false && GamePaused == (bool)true && BtnCalibrate.InCalibrate == (bool)false && InGameCalibration.InCalibrating == (bool)false && InGameFinishedTrigger.GameFinished == (bool)false) 
+		if ( ActionInGameInfoSetup.TouchDelayBtn == false && GamePaused == true && BtnCalibrate.InCalibrate == false && InGameCalibration.InCalibrating == false && InGameFinishedTrigger.GameFinished == false) 
 		{
 
 			StartCoroutine (ActionScript.TouchDelayFCN());     
@@ -83,7 +83,7 @@ public class InGameBtn_Pause_141018 : MonoBehaviour {
 	{
 		// In normal play, suspending forces the resumed state and opens calibration. GameFinished
 		// is tested twice, and that is harmless.
-		if (ActionInGameInfoSetup.TriggerDelayForExit == (bool)false && InGameFinishedTrigger.GameFinished == (bool)false && InGameFinishedTrigger.SpanLock == (bool)false && BtnCalibrate.InCalibrate == (bool)false && InGameCalibration.InCalibrating == (bool)false && InGameFinishedTrigger.GameFinished == (bool)false && InGameLifeCount.GameOverTag == (bool)false)  {
+		if (ActionInGameInfoSetup.TriggerDelayForExit == false && InGameFinishedTrigger.GameFinished == false && InGameFinishedTrigger.SpanLock == false && BtnCalibrate.InCalibrate == false && InGameCalibration.InCalibrating == false && InGameFinishedTrigger.GameFinished == false && InGameLifeCount.GameOverTag == false)  {
 			InGameResume();
 			
 			// Throws if the calibration object is missing or renamed, because Find returns null.
@@ -94,20 +94,20 @@ public class InGameBtn_Pause_141018 : MonoBehaviour {
 		
 		// After game over, or during exit, every shared flag is reset and the scene restarts with
 		// a fade. timeScale is restored first so the fade is not frozen.
-		if (InGameLifeCount.GameOverTag == (bool)true || ActionInGameInfoSetup.TriggerDelayForExit == (bool)true) {
+		if (InGameLifeCount.GameOverTag == true || ActionInGameInfoSetup.TriggerDelayForExit == true) {
 			
-			InGameMenu.GamePaused = (bool)false;
+			InGameMenu.GamePaused = false;
 			// This writes InGameBtn_Pause, a different class from this one, so this class's own
 			// GamePaused is left unchanged here.
-			InGameBtn_Pause.GamePaused = (bool)false;
-			InGameFinishedDisplayRecordTime.ShowRecordTimeMsg = (bool)false;
-			InGameFinishedDisplayBeatTime.LvTimeMsg = (bool)false;
-			InGameBtn_Pause.LockPaused = (bool)false;
-			InGameFinishedTrigger.GameFinished = (bool)false;
-			CubeMotor.CanMove = (bool)false;
-			CubeMotor.ShowTimeMsg = (bool)false;
-			BtnCalibrate.ResetDelay = (bool)true;
-			InGameLifeCount.GameOverTag = (bool)false;
+			InGameBtn_Pause.GamePaused = false;
+			InGameFinishedDisplayRecordTime.ShowRecordTimeMsg = false;
+			InGameFinishedDisplayBeatTime.LvTimeMsg = false;
+			InGameBtn_Pause.LockPaused = false;
+			InGameFinishedTrigger.GameFinished = false;
+			CubeMotor.CanMove = false;
+			CubeMotor.ShowTimeMsg = false;
+			BtnCalibrate.ResetDelay = true;
+			InGameLifeCount.GameOverTag = false;
 			Time.timeScale = (float)1;
 			InGameBackgroundFadeInOut InGameBackgroundFadeInOutScript = (InGameBackgroundFadeInOut)FindObjectOfType(typeof(InGameBackgroundFadeInOut));
 			StartCoroutine(InGameBackgroundFadeInOutScript.FadeOutRestart());
@@ -127,8 +127,8 @@ public class InGameBtn_Pause_141018 : MonoBehaviour {
 		// With timeScale at 0, scaled waits never finish, which is why the wait below uses real
 		// time.
 		Time.timeScale = 0;		
-		CubeMotor.ShowTimeMsg = (bool)false;
-		InGameFinishedDisplayStageNumber.CodeOn = (bool)true;
+		CubeMotor.ShowTimeMsg = false;
+		InGameFinishedDisplayStageNumber.CodeOn = true;
 
 		//#Button Texture On
 			GameObject TrunOnBtnReseart = GameObject.Find("OBJ_UIBtn_Restart");
@@ -180,11 +180,11 @@ public class InGameBtn_Pause_141018 : MonoBehaviour {
 			
 			
 			//SHOW GUI Count!!!!
-				InGameFinishedDisplayPlayerCoins.ShowGUI = (bool)true;
+				InGameFinishedDisplayPlayerCoins.ShowGUI = true;
 			
 			//SHOW UPPER GUI Timing!!
-			InGameFinishedDisplayBeatTime.LvTimeMsg = (bool)true;
-			InGameFinishedDisplayRecordTime.ShowRecordTimeMsg = (bool)true;
+			InGameFinishedDisplayBeatTime.LvTimeMsg = true;
+			InGameFinishedDisplayRecordTime.ShowRecordTimeMsg = true;
 		
 		
 		
@@ -194,8 +194,8 @@ public class InGameBtn_Pause_141018 : MonoBehaviour {
 		// Gives the background fade 0.2 s before marking the game paused. Taps in this window
 		// match neither branch of DoSomething.
 		yield return StartCoroutine(Wait.WaitForSecRealtime(0.2f));
-		GamePaused = (bool)true;
-		InGameStarCollected = (bool)true;
+		GamePaused = true;
+		InGameStarCollected = true;
 		yield break;
 	}
 	
@@ -205,7 +205,7 @@ public class InGameBtn_Pause_141018 : MonoBehaviour {
 	/// paused.
 	/// </summary>
 	public virtual void InGameResume() {
-		CubeMotor.ShowTimeMsg = (bool)true;
+		CubeMotor.ShowTimeMsg = true;
 		
 		
 		InGamePauseBackground ScriptA = (InGamePauseBackground)GameObject.Find("OBJ_UI_BlackBackground").GetComponent(typeof(InGamePauseBackground));
@@ -262,27 +262,27 @@ public class InGameBtn_Pause_141018 : MonoBehaviour {
 				ScriptQubeOn.TextureOff();
 						
 			//HIDE GUI Count!!!!
-				InGameFinishedDisplayPlayerCoins.ShowGUI = (bool)false;
+				InGameFinishedDisplayPlayerCoins.ShowGUI = false;
 			
 
-		InGameFinishedDisplayStageNumber.CodeOn = (bool)false;
+		InGameFinishedDisplayStageNumber.CodeOn = false;
 		// Restoring timeScale at 1 lets scaled-time coroutines such as the fade-out progress
 		// again.
 		Time.timeScale = (float)1;
-		GamePaused = (bool)false;
-		InGameStarCollected = (bool)false;
+		GamePaused = false;
+		InGameStarCollected = false;
 		
-		InGameFinishedDisplayRecordTime.ShowRecordTimeMsg = (bool)false;
-		InGameFinishedDisplayBeatTime.LvTimeMsg = (bool)false;
+		InGameFinishedDisplayRecordTime.ShowRecordTimeMsg = false;
+		InGameFinishedDisplayBeatTime.LvTimeMsg = false;
 	}
 	
 	public virtual void UIOn() {
 		// Uses the legacy guiTexture component, which must be present on this object.
-		guiTexture.enabled = (bool)true;
+		guiTexture.enabled = true;
 	}   
 	
 	public virtual void UIOff() {
-		guiTexture.enabled = (bool)false;
+		guiTexture.enabled = false;
 	}   
 	
 	public virtual void Main () {

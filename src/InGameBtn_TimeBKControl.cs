@@ -19,11 +19,11 @@ public class InGameBtn_TimeBKControl : MonoBehaviour {
 	}
 
 	public virtual void UIOn() {
-		guiTexture.enabled = (bool)true;
+		guiTexture.enabled = true;
 	}   
 	
 	public virtual void UIOff() {
-		guiTexture.enabled = (bool)false;
+		guiTexture.enabled = false;
 	}   
 	
 	public virtual void Main () {

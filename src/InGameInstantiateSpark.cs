@@ -12,7 +12,7 @@ public class InGameInstantiateSpark : MonoBehaviour {
 	/// The spawn point is hidden at start and serves only as a position.
 	/// </summary>
 	public virtual void Start () {
-			renderer.enabled = (bool)false;
+			renderer.enabled = false;
 	}
 
 	public virtual void Update () {

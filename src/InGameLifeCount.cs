@@ -72,14 +72,14 @@ public class InGameLifeCount : MonoBehaviour
         int AdMobReady = PlayerPrefs.GetInt("AdMobReady");
         // AdMobReady of 0 removes any interstitial still loading. After the wait a new request is
         // made only when no loading object exists, so the loader is never duplicated.
-        if (AdMobReady == 0 && (bool)AdMobInterstitialObject)
+        if (AdMobReady == 0 && AdMobInterstitialObject)
         {
             print("NO INTERNET Remove AdMob Interstitial");
             Destroy(AdMobInterstitialObject);
         }
         // Real-time wait, so it still finishes if the time scale is zero.
         yield return StartCoroutine(Wait.WaitForSecRealtime(0.5f));
-        if (!(bool)AdMobInterstitialObject)
+        if (!AdMobInterstitialObject)
         {
             RequestAdMobInterstitialFCN();
         }
@@ -104,7 +104,7 @@ public class InGameLifeCount : MonoBehaviour
         // The loading object is destroyed once the display object exists, so the next Start issues
         // a fresh request.
         GameObject gameObject2 = GameObject.Find("LoadingAdMobInterstitial");
-        if ((bool)gameObject2)
+        if (gameObject2)
         {
             Destroy(gameObject2);
         }
@@ -135,15 +135,15 @@ public class InGameLifeCount : MonoBehaviour
         // Menu buttons are turned off during the fall and door animation and turned back on after
         // the ad check. The found references are kept because GameObject.Find cannot return
         // inactive objects.
-        if ((bool)DisableObjA)
+        if (DisableObjA)
         {
             DisableObjA.active = false;
         }
-        if ((bool)DisableObjB)
+        if (DisableObjB)
         {
             DisableObjB.active = false;
         }
-        if ((bool)DisableObjC)
+        if (DisableObjC)
         {
             DisableObjC.active = false;
         }
@@ -179,15 +179,15 @@ public class InGameLifeCount : MonoBehaviour
         CubeMotor PositionReset = (CubeMotor)GameObject.Find("Action Main Character").GetComponent(typeof(CubeMotor));
         PositionReset.PositionResetFCN();
         PositionReset.RigidbodyResetFCN();
-        if ((bool)DisableObjA)
+        if (DisableObjA)
         {
             DisableObjA.active = true;
         }
-        if ((bool)DisableObjB)
+        if (DisableObjB)
         {
             DisableObjB.active = true;
         }
-        if ((bool)DisableObjC)
+        if (DisableObjC)
         {
             DisableObjC.active = true;
         }

@@ -5,7 +5,7 @@ using System;
 public class InGameTriggerSpark : MonoBehaviour {
 
 	public virtual void Start () {
-		renderer.enabled = (bool)false;
+		renderer.enabled = false;
 	}
 
 	public virtual void Update () {

@@ -24,22 +24,22 @@ public class JS_TutorialBTN_Trigger : MonoBehaviour {
 	/// </summary>
 	public virtual void OnTriggerStay (Collider other) {
 
-		if(OnceTGL == (bool)false) {
+		if(OnceTGL == false) {
 			print("Pop up tutorial BTN!!");
-			OnceTGL = (bool)true;
+			OnceTGL = true;
 			
 			Action_InGameSound ScriptA = (Action_InGameSound)GameObject.Find("Main Camera").GetComponent(typeof(Action_InGameSound));
 			ScriptA.SoundClickHint();
 			
 			// False selects the left hint button and true selects the right one. Both require
 			// their named objects to exist.
-			if(LeftFALSE_RightTRUE == (bool)false) {
+			if(LeftFALSE_RightTRUE == false) {
 				InGameBtn_Left_Right_Display ScriptLeft = (InGameBtn_Left_Right_Display)GameObject.Find("InGameBtn_Left_Obj").GetComponent(typeof(InGameBtn_Left_Right_Display));
 				ScriptLeft.PopUpHintFCN ();
 				print ("LEFT ON");
 			} 
 
-			if(LeftFALSE_RightTRUE == (bool)true) {
+			if(LeftFALSE_RightTRUE == true) {
 				InGameBtn_Left_Right_Display ScriptRight = (InGameBtn_Left_Right_Display)GameObject.Find("InGameBtn_Right_Obj").GetComponent(typeof(InGameBtn_Left_Right_Display));
 				ScriptRight.PopUpHintFCN ();
 				print ("RIGHT ON");

@@ -21,7 +21,7 @@ public class SceneMusicSpawner : MonoBehaviour
         GameObject theDestoryMusic = GameObject.Find(DestroyMusicObjectA);
         // Spawns only when music is on and no object with this name exists. The rename keeps later
         // lookups matching.
-        if (!(bool) theMusic && MusicOn == 1)
+        if (!theMusic && MusicOn == 1)
         {
             GameObject MusicObject = (GameObject) Instantiate(Music, transform.position, transform.rotation);
             MusicObject.name = SceneMusicObject;
