@@ -19,7 +19,7 @@ public class Action_ObjectShockSolid : MonoBehaviour
   public virtual void Start()
   {
     VibrationTGL = PlayerPrefs.GetInt("Vibration");
-    ((Component) (object) this).renderer.enabled = false;
+    renderer.enabled = false;
     ShockWhiteScreenDelay = false;
     ShakeCameraADelay = false;
     ShakeCameraBDelay = false;
@@ -42,7 +42,7 @@ public class Action_ObjectShockSolid : MonoBehaviour
     {
       CubeMotor.VibrateTGL = true;
       Handheld.Vibrate();
-      yield return (object) StartCoroutine(Wait.WaitForSecRealtime(0.3f));
+      yield return StartCoroutine(Wait.WaitForSecRealtime(0.3f));
       CubeMotor.VibrateTGL = false;
     }
   }
@@ -76,7 +76,7 @@ public class Action_ObjectShockSolid : MonoBehaviour
       // The shared exit-delay coroutine is started only while its static flag is clear.
       if ((!ActionInGameInfoSetup.TriggerDelayForExit))
       {
-        ActionInGameInfoSetup a = (ActionInGameInfoSetup) (object) Object.FindObjectOfType(typeof(ActionInGameInfoSetup));
+        ActionInGameInfoSetup a = (ActionInGameInfoSetup) Object.FindObjectOfType(typeof(ActionInGameInfoSetup));
         StartCoroutine_Auto(a.TriggerDelay1S_FCN());
       }
     }
@@ -88,11 +88,11 @@ public class Action_ObjectShockSolid : MonoBehaviour
   public virtual IEnumerator ShockBtnLock()
   {
     ShockBtnLockDelay = true;
-    PowerUpDisplaySpeed PowerUpDisplaySpeedScript = (PowerUpDisplaySpeed) (object) Object.FindObjectOfType(typeof(PowerUpDisplaySpeed));
+    PowerUpDisplaySpeed PowerUpDisplaySpeedScript = (PowerUpDisplaySpeed) Object.FindObjectOfType(typeof(PowerUpDisplaySpeed));
     PowerUpDisplaySpeedScript.Shock();
-    PowerUpDisplaySlow PowerUpDisplaySlowScript = (PowerUpDisplaySlow) (object) Object.FindObjectOfType(typeof(PowerUpDisplaySlow));
+    PowerUpDisplaySlow PowerUpDisplaySlowScript = (PowerUpDisplaySlow) Object.FindObjectOfType(typeof(PowerUpDisplaySlow));
     PowerUpDisplaySlowScript.Shock();
-    yield return (object) StartCoroutine(Wait.WaitForSecRealtime(1.5f));
+    yield return StartCoroutine(Wait.WaitForSecRealtime(1.5f));
     ShockBtnLockDelay = false;
   }
 
@@ -100,13 +100,13 @@ public class Action_ObjectShockSolid : MonoBehaviour
   {
     ShockWhiteScreenDelay = true;
     GameObject objaX = GameObject.Find("InGamePureWhite01");
-    InGameShockWhite objaScriptX = (InGameShockWhite) (object) objaX.GetComponent(typeof(InGameShockWhite)) as InGameShockWhite;
+    InGameShockWhite objaScriptX = (InGameShockWhite) objaX.GetComponent(typeof(InGameShockWhite)) as InGameShockWhite;
     StartCoroutine_Auto(objaScriptX.ShockFade());
-    InGameInstantiateCollideSpark SparkA = (InGameInstantiateCollideSpark) (object) GameObject.Find("Action Main Character").GetComponent(typeof(InGameInstantiateCollideSpark));
+    InGameInstantiateCollideSpark SparkA = (InGameInstantiateCollideSpark) GameObject.Find("Action Main Character").GetComponent(typeof(InGameInstantiateCollideSpark));
     SparkA.Spark();
     // The 0.2 second real-time wait limits the white flash and spark to about five per second
     // during continuous contact.
-    yield return (object) StartCoroutine(Wait.WaitForSecRealtime(0.2f));
+    yield return StartCoroutine(Wait.WaitForSecRealtime(0.2f));
     ShockWhiteScreenDelay = false;
   }
 
@@ -117,15 +117,15 @@ public class Action_ObjectShockSolid : MonoBehaviour
   {
     ShakeCameraADelay = true;
     GameObject objaA = GameObject.Find("Main Camera");
-    InGameCameraMovement objaScriptA = (InGameCameraMovement) (object) objaA.GetComponent(typeof(InGameCameraMovement)) as InGameCameraMovement;
+    InGameCameraMovement objaScriptA = (InGameCameraMovement) objaA.GetComponent(typeof(InGameCameraMovement)) as InGameCameraMovement;
     StartCoroutine_Auto(objaScriptA.CameraShake01());
-    yield return (object) StartCoroutine(Wait.WaitForSecRealtime(0.05f));
+    yield return StartCoroutine(Wait.WaitForSecRealtime(0.05f));
     StartCoroutine_Auto(objaScriptA.CameraShake02());
-    yield return (object) StartCoroutine(Wait.WaitForSecRealtime(0.05f));
+    yield return StartCoroutine(Wait.WaitForSecRealtime(0.05f));
     StartCoroutine_Auto(objaScriptA.CameraShake03());
-    yield return (object) StartCoroutine(Wait.WaitForSecRealtime(0.05f));
+    yield return StartCoroutine(Wait.WaitForSecRealtime(0.05f));
     StartCoroutine_Auto(objaScriptA.CameraShake01());
-    yield return (object) StartCoroutine(Wait.WaitForSecRealtime(0.1f));
+    yield return StartCoroutine(Wait.WaitForSecRealtime(0.1f));
     ShakeCameraADelay = false;
   }
 
@@ -133,15 +133,15 @@ public class Action_ObjectShockSolid : MonoBehaviour
   {
     ShakeCameraBDelay = true;
     GameObject objaA = GameObject.Find("Main Camera");
-    InGameCameraMovement objaScriptA = (InGameCameraMovement) (object) objaA.GetComponent(typeof(InGameCameraMovement)) as InGameCameraMovement;
+    InGameCameraMovement objaScriptA = (InGameCameraMovement) objaA.GetComponent(typeof(InGameCameraMovement)) as InGameCameraMovement;
     StartCoroutine_Auto(objaScriptA.CameraShake03());
-    yield return (object) StartCoroutine(Wait.WaitForSecRealtime(0.05f));
+    yield return StartCoroutine(Wait.WaitForSecRealtime(0.05f));
     StartCoroutine_Auto(objaScriptA.CameraShake02());
-    yield return (object) StartCoroutine(Wait.WaitForSecRealtime(0.05f));
+    yield return StartCoroutine(Wait.WaitForSecRealtime(0.05f));
     StartCoroutine_Auto(objaScriptA.CameraShake01());
-    yield return (object) StartCoroutine(Wait.WaitForSecRealtime(0.05f));
+    yield return StartCoroutine(Wait.WaitForSecRealtime(0.05f));
     StartCoroutine_Auto(objaScriptA.CameraShake01());
-    yield return (object) StartCoroutine(Wait.WaitForSecRealtime(0.1f));
+    yield return StartCoroutine(Wait.WaitForSecRealtime(0.1f));
     ShakeCameraBDelay = false;
   }
 
@@ -151,8 +151,8 @@ public class Action_ObjectShockSolid : MonoBehaviour
   /// </summary>
   public virtual IEnumerator LifeCountDeduct()
   {
-    Action_InGameSound AudioPlay = (Action_InGameSound) (object) GameObject.Find("Main Camera").GetComponent(typeof(Action_InGameSound));
-    InGameBtn_Pause InGameShockResume = (InGameBtn_Pause) (object) GameObject.Find("OBJ_UIBtnAlwaysOn_Pause").GetComponent(typeof(InGameBtn_Pause));
+    Action_InGameSound AudioPlay = (Action_InGameSound) GameObject.Find("Main Camera").GetComponent(typeof(Action_InGameSound));
+    InGameBtn_Pause InGameShockResume = (InGameBtn_Pause) GameObject.Find("OBJ_UIBtnAlwaysOn_Pause").GetComponent(typeof(InGameBtn_Pause));
     if ((!ActionInGameInfoSetup.DamageDelay))
     {
       ActionInGameInfoSetup.DamageDelay = true;
@@ -164,7 +164,7 @@ public class Action_ObjectShockSolid : MonoBehaviour
       {
         AudioPlay.SoundShock01();
         InGameShockResume.InGameResume();
-        InGameInstantiateCollidePop ShowShockSpark = (InGameInstantiateCollidePop) (object) GameObject.Find("Action Main Character").GetComponent(typeof(InGameInstantiateCollidePop));
+        InGameInstantiateCollidePop ShowShockSpark = (InGameInstantiateCollidePop) GameObject.Find("Action Main Character").GetComponent(typeof(InGameInstantiateCollidePop));
         ShowShockSpark.Spark();
         // Each surviving hit adds 10 to the shock penalty time; game-over hits add nothing.
         CubeMotor.ShockPenaltyTime += 10;
@@ -174,19 +174,19 @@ public class Action_ObjectShockSolid : MonoBehaviour
         AudioPlay.SoundShock01();
         AudioPlay.SoundFailGameOver();
         InGameShockResume.InGameResume();
-        InGameLifeCount InGameLifeCountScript = (InGameLifeCount) (object) Object.FindObjectOfType(typeof(InGameLifeCount));
+        InGameLifeCount InGameLifeCountScript = (InGameLifeCount) Object.FindObjectOfType(typeof(InGameLifeCount));
         StartCoroutine_Auto(InGameLifeCountScript.GameOverAction());
       }
       // Real-time wait, so the damage window still closes while time scale is slowed or paused.
-      yield return (object) StartCoroutine(Wait.WaitForSecRealtime(0.6f));
+      yield return StartCoroutine(Wait.WaitForSecRealtime(0.6f));
       // The gate is reopened before the rigidbody reset, so a hazard still touching the player can
       // deduct again on the next stay frame.
       ActionInGameInfoSetup.DamageDelay = false;
-      CubeMotor RigidbodyResetFCN = (CubeMotor) (object) Object.FindObjectOfType(typeof(CubeMotor));
+      CubeMotor RigidbodyResetFCN = (CubeMotor) Object.FindObjectOfType(typeof(CubeMotor));
       RigidbodyResetFCN.RigidbodyResetFCN();
       if (InGameLifeCount.LifeCount > 0)
       {
-        CubeMotor RecoverRipple = (CubeMotor) (object) GameObject.Find("Action Main Character").GetComponent(typeof(CubeMotor));
+        CubeMotor RecoverRipple = (CubeMotor) GameObject.Find("Action Main Character").GetComponent(typeof(CubeMotor));
         StartCoroutine_Auto(RecoverRipple.ActiveSkillRing());
         StartCoroutine_Auto(RecoverRipple.ActiveSkillRingRed());
       }

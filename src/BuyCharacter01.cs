@@ -29,11 +29,11 @@ public class BuyCharacter01 : MonoBehaviour
 		// selected, unlocked only, and locked. An unlock value other than 0 or 1 leaves the
 		// texture unchanged.
 		if (SysPlayerStyle_1_Unlocked == 1 && SysPlayerStyle == 1) 
-			((Component)(object)this).renderer.material.mainTexture = (UnityEngine.Texture)CharacterInUse;
+			renderer.material.mainTexture = CharacterInUse;
 		if (SysPlayerStyle_1_Unlocked == 1 && SysPlayerStyle != 1) 
-			((Component)(object)this).renderer.material.mainTexture = (UnityEngine.Texture)CharacterUse;
+			renderer.material.mainTexture = CharacterUse;
 		if (SysPlayerStyle_1_Unlocked == 0) 
-			((Component)(object)this).renderer.material.mainTexture = (UnityEngine.Texture)CharacterBuy;
+			renderer.material.mainTexture = CharacterBuy;
 	}
 	
 	public virtual void OnMouseUpAsButton()

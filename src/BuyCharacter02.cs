@@ -25,11 +25,11 @@ using UnityEngine;
 			// Textures follow the same rules as the other character buttons, with 2 as the style
 			// number.
 			if (SysPlayerStyle_2_Unlocked == 1 && SysPlayerStyle == 2) 
-				((Component)(object)this).renderer.material.mainTexture = (UnityEngine.Texture)CharacterInUse;
+				renderer.material.mainTexture = CharacterInUse;
 			if (SysPlayerStyle_2_Unlocked == 1 && SysPlayerStyle != 2) 
-				((Component)(object)this).renderer.material.mainTexture = (UnityEngine.Texture)CharacterUse;
+				renderer.material.mainTexture = CharacterUse;
 			if (SysPlayerStyle_2_Unlocked == 0) 
-				((Component)(object)this).renderer.material.mainTexture = (UnityEngine.Texture)CharacterBuy;
+				renderer.material.mainTexture = CharacterBuy;
 		}
 		
 		/// <summary>

@@ -26,11 +26,11 @@ public class BuyCharacter03 : MonoBehaviour
 		// Textures follow the same rules as the other character buttons, with 3 as the style
 		// number.
 		if (SysPlayerStyle_3_Unlocked == 1 && SysPlayerStyle == 3) 
-			((Component)(object)this).renderer.material.mainTexture = (UnityEngine.Texture)CharacterInUse;
+			renderer.material.mainTexture = CharacterInUse;
 		if (SysPlayerStyle_3_Unlocked == 1 && SysPlayerStyle != 3) 
-			((Component)(object)this).renderer.material.mainTexture = (UnityEngine.Texture)CharacterUse;
+			renderer.material.mainTexture = CharacterUse;
 		if (SysPlayerStyle_3_Unlocked == 0) 
-			((Component)(object)this).renderer.material.mainTexture = (UnityEngine.Texture)CharacterBuy;
+			renderer.material.mainTexture = CharacterBuy;
 	}
 	
 	/// <summary>

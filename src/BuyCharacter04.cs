@@ -26,11 +26,11 @@ public class BuyCharacter04 : MonoBehaviour
 		// Textures follow the same rules as the other character buttons, with 4 as the style
 		// number.
 		if (SysPlayerStyle_4_Unlocked == 1 && SysPlayerStyle == 4) 
-			((Component)(object)this).renderer.material.mainTexture = (UnityEngine.Texture)CharacterInUse;
+			renderer.material.mainTexture = CharacterInUse;
 		if (SysPlayerStyle_4_Unlocked == 1 && SysPlayerStyle != 4) 
-			((Component)(object)this).renderer.material.mainTexture = (UnityEngine.Texture)CharacterUse;
+			renderer.material.mainTexture = CharacterUse;
 		if (SysPlayerStyle_4_Unlocked == 0) 
-			((Component)(object)this).renderer.material.mainTexture = (UnityEngine.Texture)CharacterBuy;
+			renderer.material.mainTexture = CharacterBuy;
 	}
 	
 	public virtual IEnumerator OnMouseUpAsButton()

@@ -69,7 +69,7 @@ public class PowerUP_LevelBtnB : UnityEngine.MonoBehaviour
 		{
 			if (StyleALevel == 3)
 			{
-				this.@renderer.material.mainTexture = (UnityEngine.Texture)LevelMax;
+				this.renderer.material.mainTexture = LevelMax;
 			}
 			else
 			{
@@ -77,7 +77,7 @@ public class PowerUP_LevelBtnB : UnityEngine.MonoBehaviour
 				// stays as it was last set.
 				if (StyleALevel <= 2)
 				{
-					this.@renderer.material.mainTexture = (UnityEngine.Texture)LevelBuy;
+					this.renderer.material.mainTexture = LevelBuy;
 				}
 			}
 		}
@@ -85,13 +85,13 @@ public class PowerUP_LevelBtnB : UnityEngine.MonoBehaviour
 		{
 			if (StyleBLevel == 5)
 			{
-				this.@renderer.material.mainTexture = (UnityEngine.Texture)LevelMax;
+				this.renderer.material.mainTexture = LevelMax;
 			}
 			else
 			{
 				if (StyleBLevel <= 4)
 				{
-					this.@renderer.material.mainTexture = (UnityEngine.Texture)LevelBuy;
+					this.renderer.material.mainTexture = LevelBuy;
 				}
 			}
 		}
@@ -99,13 +99,13 @@ public class PowerUP_LevelBtnB : UnityEngine.MonoBehaviour
 		{
 			if (StyleCLevel == 5)
 			{
-				this.@renderer.material.mainTexture = (UnityEngine.Texture)LevelMax;
+				this.renderer.material.mainTexture = LevelMax;
 			}
 			else
 			{
 				if (StyleCLevel <= 4)
 				{
-					this.@renderer.material.mainTexture = (UnityEngine.Texture)LevelBuy;
+					this.renderer.material.mainTexture = LevelBuy;
 				}
 			}
 		}
@@ -113,13 +113,13 @@ public class PowerUP_LevelBtnB : UnityEngine.MonoBehaviour
 		{
 			if (StyleDLevel == 5)
 			{
-				this.@renderer.material.mainTexture = (UnityEngine.Texture)LevelMax;
+				this.renderer.material.mainTexture = LevelMax;
 			}
 			else
 			{
 				if (StyleDLevel <= 4)
 				{
-					this.@renderer.material.mainTexture = (UnityEngine.Texture)LevelBuy;
+					this.renderer.material.mainTexture = LevelBuy;
 				}
 			}
 		}
@@ -127,13 +127,13 @@ public class PowerUP_LevelBtnB : UnityEngine.MonoBehaviour
 		{
 			if (StyleELevel == 5)
 			{
-				this.@renderer.material.mainTexture = (UnityEngine.Texture)LevelMax;
+				this.renderer.material.mainTexture = LevelMax;
 			}
 			else
 			{
 				if (StyleELevel <= 4)
 				{
-					this.@renderer.material.mainTexture = (UnityEngine.Texture)LevelBuy;
+					this.renderer.material.mainTexture = LevelBuy;
 				}
 			}
 		}
