@@ -192,22 +192,22 @@ public class InGameBtn_Pause : MonoBehaviour
 		CubeMotor.ShowTimeMsg = true;
 		InGamePauseBackground inGamePauseBackground = (InGamePauseBackground)GameObject.Find("OBJ_UI_BlackBackground").GetComponent(typeof(InGamePauseBackground));
 		StartCoroutine(inGamePauseBackground.FadeOut());
-		GameObject gameObject = GameObject.Find("OBJ_UIBtn_Restart");
-		if (gameObject)
+		GameObject restartButton = GameObject.Find("OBJ_UIBtn_Restart");
+		if (restartButton)
 		{
-			InGamePause_A inGamePause_A = (InGamePause_A)gameObject.GetComponent(typeof(InGamePause_A));
+			InGamePause_A inGamePause_A = (InGamePause_A)restartButton.GetComponent(typeof(InGamePause_A));
 			inGamePause_A.BtnOff();
 		}
-		GameObject gameObject2 = GameObject.Find("OBJ_UIBtn_BackToMenu");
-		if (gameObject2)
+		GameObject backToMenuButton = GameObject.Find("OBJ_UIBtn_BackToMenu");
+		if (backToMenuButton)
 		{
-			InGamePause_C inGamePause_C = (InGamePause_C)gameObject2.GetComponent(typeof(InGamePause_C));
+			InGamePause_C inGamePause_C = (InGamePause_C)backToMenuButton.GetComponent(typeof(InGamePause_C));
 			inGamePause_C.BtnOff();
 		}
-		GameObject gameObject3 = GameObject.Find("OBJ_UIBtn_NextLevel");
-		if (gameObject3)
+		GameObject nextLevelButton = GameObject.Find("OBJ_UIBtn_NextLevel");
+		if (nextLevelButton)
 		{
-			InGamePause_B inGamePause_B = (InGamePause_B)gameObject3.GetComponent(typeof(InGamePause_B));
+			InGamePause_B inGamePause_B = (InGamePause_B)nextLevelButton.GetComponent(typeof(InGamePause_B));
 			inGamePause_B.BtnOff();
 		}
 		InGameFinishedShowStar inGameFinishedShowStar = (InGameFinishedShowStar)GameObject.Find("OBJ_PopUpStarA").GetComponent(typeof(InGameFinishedShowStar));

@@ -92,21 +92,21 @@ public class InGameLifeCount : MonoBehaviour
     public virtual void RequestAdMobInterstitialFCN()
     {
         print("iOS Loading AdMobInterstitial");
-        GameObject gameObject = (GameObject)Instantiate(RequestAdMobInterstitial, transform.position, transform.rotation);
-        gameObject.name = "LoadingAdMobInterstitial";
+        GameObject AdMobInterstitialObject = (GameObject)Instantiate(RequestAdMobInterstitial, transform.position, transform.rotation);
+        AdMobInterstitialObject.name = "LoadingAdMobInterstitial";
     }
 
     public virtual void DisplayAdMobInterstitialFCN()
     {
         print("iOS Showing AdMobInterstitial & Removing Interstitial");
-        GameObject gameObject = (GameObject)Instantiate(DisplayAdMobInterstitial, transform.position, transform.rotation);
-        gameObject.name = "ShowingAdMobInterstitial";
+        GameObject ShowingAdMobInterstitial = (GameObject)Instantiate(DisplayAdMobInterstitial, transform.position, transform.rotation);
+        ShowingAdMobInterstitial.name = "ShowingAdMobInterstitial";
         // The loading object is destroyed once the display object exists, so the next Start issues
         // a fresh request.
-        GameObject gameObject2 = GameObject.Find("LoadingAdMobInterstitial");
-        if (gameObject2)
+        GameObject AdMobInterstitialObject = GameObject.Find("LoadingAdMobInterstitial");
+        if (AdMobInterstitialObject)
         {
-            Destroy(gameObject2);
+            Destroy(AdMobInterstitialObject);
         }
     }
 

@@ -114,8 +114,8 @@ public class LifeHeartDisplay : MonoBehaviour
         ((CubeMotor)ScriptCalling.GetComponent(typeof(CubeMotor))).PositionResetFCN();
         GameOverTag = true;
         CubeMotor.CanMove = false;
-        GameObject gameObject = GameObject.Find("InGameBlock");
-        gameObject.animation.Play("Close");
+        GameObject InGameFailBlock = GameObject.Find("InGameBlock");
+        InGameFailBlock.animation.Play("Close");
         StartCoroutine_Auto(CloseAllUI());
     }
 
@@ -136,14 +136,14 @@ public class LifeHeartDisplay : MonoBehaviour
         // InGameBlock can play first.
         yield return new WaitForSeconds(1.5f);
         GameObject objaS = GameObject.Find("InGameFailText_Eng");
-        InGameFail InGameFailJS = (object)objaS.GetComponent(typeof(InGameFail)) as InGameFail;
+        InGameFail InGameFailJS = objaS.GetComponent(typeof(InGameFail)) as InGameFail;
         StartCoroutine_Auto(InGameFailJS.Fade(0f, 1f, 2f));
         GameObject objaX = GameObject.Find("InGamePauseBtn01");
-        InGamePause_A objaScriptA = (object)objaX.GetComponent(typeof(InGamePause_A)) as InGamePause_A;
+        InGamePause_A objaScriptA = objaX.GetComponent(typeof(InGamePause_A)) as InGamePause_A;
         GameObject objaY = GameObject.Find("InGamePauseBtn02");
-        InGamePause_B objaScriptB = (object)objaY.GetComponent(typeof(InGamePause_B)) as InGamePause_B;
+        InGamePause_B objaScriptB = objaY.GetComponent(typeof(InGamePause_B)) as InGamePause_B;
         GameObject objaZ = GameObject.Find("InGamePauseBtn03");
-        InGamePause_C objaScriptC = (object)objaZ.GetComponent(typeof(InGamePause_C)) as InGamePause_C;
+        InGamePause_C objaScriptC = objaZ.GetComponent(typeof(InGamePause_C)) as InGamePause_C;
         StartCoroutine_Auto(objaScriptA.BtnFadeIn(0f, 1f, 2f));
         StartCoroutine_Auto(objaScriptB.BtnFadeIn(0f, 1f, 2f));
         StartCoroutine_Auto(objaScriptC.BtnFadeIn(0f, 1f, 2f));

@@ -215,7 +215,7 @@ public class RemoveAdsButton : MonoBehaviour
 	public virtual void IAP_RemoveADS_FCN()
 	{
 		// Each call spawns a new prefab; repeated clicks create more instances.
-		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(IAP_Prefab_Object, transform.position, transform.rotation);
+		UnityEngine.Object.Instantiate(IAP_Prefab_Object, transform.position, transform.rotation);
 		IAP_RefreshBTNTGL = true;
 	}
 

@@ -27,9 +27,9 @@ public class SceneLoad : MonoBehaviour
 	public virtual void OnMouseUpAsButton()
 	{
 		// Clicks are ignored while a purchase is in progress, so no scene change can interrupt it.
-		int @int = PlayerPrefs.GetInt("IAP_Processing");
+		int IAP_Process = PlayerPrefs.GetInt("IAP_Processing");
 		int int2 = PlayerPrefs.GetInt("Music");
-		if (@int == 0)
+		if (IAP_Process == 0)
 		{
 			if (int2 == 1)
 			{

@@ -34,8 +34,8 @@ public class SceneLoad_HomeOnly : MonoBehaviour
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			if (Physics.Raycast(ray, out hitInfo, 100f))
 			{
-				GameObject gameObject = ((Component)hitInfo.collider).gameObject;
-				if (gameObject.tag == LoadingLevelTag)
+				GameObject objectHit = hitInfo.collider.gameObject;
+				if (objectHit.tag == LoadingLevelTag)
 				{
 					// Blocks navigation while the language switch is running.
 					if (!Home_Switch_Language_Btn.SwitchingLanguage)

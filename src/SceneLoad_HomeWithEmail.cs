@@ -48,8 +48,8 @@ public class SceneLoad_HomeWithEmail : MonoBehaviour
 			popUpMessage_AboutUs.TextureOff();
 			ActionInGameInfoSetup.MessageOn = false;
 			action_InMenu_Seound.ClickSD();
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(iOSNativeEmail, transform.position, transform.rotation);
-			gameObject.name = "iOSNativeEmail";
+			GameObject email = (GameObject)UnityEngine.Object.Instantiate(iOSNativeEmail, transform.position, transform.rotation);
+			email.name = "iOSNativeEmail";
 		}
 	}
 

@@ -48,9 +48,9 @@ public class SceneLoad_NoTag_BuyCancel : MonoBehaviour
 
 	public virtual void OnMouseUpAsButton()
 	{
-		int @int = PlayerPrefs.GetInt("IAP_Processing");
+		int IAP_Process = PlayerPrefs.GetInt("IAP_Processing");
 		// Cancel is ignored while a purchase is still processing.
-		if (@int == 0)
+		if (IAP_Process == 0)
 		{
 			Action_InGameSound action_InGameSound = (Action_InGameSound)GameObject.Find("Main Camera").GetComponent(typeof(Action_InGameSound));
 			action_InGameSound.SoundClick();

@@ -23,8 +23,8 @@ public class SceneLoad_NoTag_BuyCancel_Classic : MonoBehaviour
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			if (Physics.Raycast(ray, out hitInfo, 100f))
 			{
-				GameObject gameObject = ((Component)hitInfo.collider).gameObject;
-				if (gameObject.tag == TargetObjTag)
+				GameObject objectHit = hitInfo.collider.gameObject;
+				if (objectHit.tag == TargetObjTag)
 				{
 					StartCoroutine_Auto(Tutorial());
 				}
