@@ -217,23 +217,23 @@ public class BtnItemPotion_Slow : MonoBehaviour {
 	{
 		// Each step replaces only alpha, keeping the material's colour; 0.9 down to 0.1 in 0.1
 		// steps, then the renderer is hidden instead of reaching 0.
-		float dir = 0.9f; Color tmp = renderer.material.color; tmp.a = dir; renderer.material.color = tmp;
+		Color tmp = renderer.material.color; tmp.a = 0.9f; renderer.material.color = tmp;
 		yield return StartCoroutine(Wait.WaitForSecRealtime(0.01f));
-		float dir2 = 0.8f; Color tmp2 = renderer.material.color; tmp2.a = dir2; renderer.material.color = tmp2;
+		Color tmp2 = renderer.material.color; tmp2.a = 0.8f; renderer.material.color = tmp2;
 		yield return StartCoroutine(Wait.WaitForSecRealtime(0.01f));
-		float dir3 = 0.7f; Color tmp3 = renderer.material.color; tmp3.a = dir3; renderer.material.color = tmp3;
+		Color tmp3 = renderer.material.color; tmp3.a = 0.7f; renderer.material.color = tmp3;
 		yield return StartCoroutine(Wait.WaitForSecRealtime(0.01f));
-		float dir4 = 0.6f; Color tmp4 = renderer.material.color; tmp4.a = dir4; renderer.material.color = tmp4;
+		Color tmp4 = renderer.material.color; tmp4.a = 0.6f; renderer.material.color = tmp4;
 		yield return StartCoroutine(Wait.WaitForSecRealtime(0.01f));
-		float dir5 = 0.5f; Color tmp5 = renderer.material.color; tmp5.a = dir5; renderer.material.color = tmp5;
+		Color tmp5 = renderer.material.color; tmp5.a = 0.5f; renderer.material.color = tmp5;
 		yield return StartCoroutine(Wait.WaitForSecRealtime(0.01f));
-		float dir6 = 0.4f; Color tmp6 = renderer.material.color; tmp6.a = dir6; renderer.material.color = tmp6;
+		Color tmp6 = renderer.material.color; tmp6.a = 0.4f; renderer.material.color = tmp6;
 		yield return StartCoroutine(Wait.WaitForSecRealtime(0.01f));
-		float dir7 = 0.3f; Color tmp7 = renderer.material.color; tmp7.a = dir7; renderer.material.color = tmp7;
+		Color tmp7 = renderer.material.color; tmp7.a = 0.3f; renderer.material.color = tmp7;
 		yield return StartCoroutine(Wait.WaitForSecRealtime(0.01f));
-		float dir8 = 0.2f; Color tmp8 = renderer.material.color; tmp8.a = dir8; renderer.material.color = tmp8;
+		Color tmp8 = renderer.material.color; tmp8.a = 0.2f; renderer.material.color = tmp8;
 		yield return StartCoroutine(Wait.WaitForSecRealtime(0.01f));
-		float dir9 = 0.1f; Color tmp9 = renderer.material.color; tmp9.a = dir9; renderer.material.color = tmp9;
+		Color tmp9 = renderer.material.color; tmp9.a = 0.1f; renderer.material.color = tmp9;
 		yield return StartCoroutine(Wait.WaitForSecRealtime(0.01f));
 		renderer.enabled = false;
 	}
