@@ -56,7 +56,13 @@ namespace UnityEngine
 
 		public bool active { get { return activeSelf; } set { SetActive(value); } }
 		public bool activeInHierarchy { get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
-		public void SetActive(bool value) { activeSelf = value; if (value) World.Wake(this); }
+		public void SetActive(bool value)
+		{
+			bool was = activeInHierarchy;
+			activeSelf = value;
+			if (was != activeInHierarchy) World.SendToAwoken(this, was ? "OnDisable" : "OnEnable");
+			if (value) World.Wake(this);
+		}
 
 		public Component GetComponent(Type type)
 		{

@@ -58,8 +58,18 @@ namespace UnityEngine
 				if (b == null || b.awoken) continue;
 				b.awoken = true;
 				Send(b, "Awake", null);
+				if (b.enabled) Send(b, "OnEnable", null);
 			}
 			foreach (Transform child in go.transform) Wake(child.gameObject);
+		}
+
+		/// <summary>OnEnable or OnDisable for the awoken, enabled behaviours of an object (and its children) whose activity changed.</summary>
+		internal static void SendToAwoken(GameObject go, string message)
+		{
+			if (!go.live || !go.inScene || go.destroyed) return;
+			foreach (Behaviour b in go.components.OfType<Behaviour>().ToList())
+				if (b.awoken && b.enabled) Send(b, message, null);
+			foreach (Transform child in go.transform) if (child.gameObject.activeSelf) SendToAwoken(child.gameObject, message);
 		}
 
 		static bool Running(Behaviour b)

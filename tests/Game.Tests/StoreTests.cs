@@ -95,7 +95,15 @@ set OBJ_PopUpMessage_Store_BTN.Buy_FreeCubes_Click.iOSNativeFacebook @Share
 			Assert.Equal(300, PlayerPrefs.GetInt("Coins"));
 			Assert.Equal(3, PlayerPrefs.GetInt("PlayerStyleA_PowerSlowLevel"));
 
-			Play("load LV_009\nobject Setup ActionInGameInfoSetup\nset Setup.ActionInGameInfoSetup.LevelRecordTimeName LV_009Record\nwait 0.1");
+			GameObject bar = Host.Find("ItemA_PopUpLevelUp");
+			bar.SetActive(false);
+			Play("wait 0.5");
+			bar.SetActive(true);
+			Play("set ItemA_PopUpLevelUp.PowerUp_LevelBarA.Level_0 #Bar0\npref PlayerStyle 2\nwait 0.5");
+			Assert.Equal(2, bar.GetComponent<PowerUp_LevelBarA>().PlayerStyle);
+			Assert.Equal("Bar0", Texture("ItemA_PopUpLevelUp"));
+
+			Play("pref PlayerStyle 1\nload LV_009\nobject Setup ActionInGameInfoSetup\nset Setup.ActionInGameInfoSetup.LevelRecordTimeName LV_009Record\nwait 0.1");
 			Assert.Equal(3, ActionInGameInfoSetup.PlayerFocusSlowLV);
 		}
 
