@@ -61,8 +61,6 @@ public class Action_ObjectShockSolid_Classic_GameOver : MonoBehaviour
         // After game over, contact still resets physics and tries to vibrate but does nothing
         // else.
         if(!InGameLifeCount.GameOverTag){
-            StartCoroutine_Auto(LifeCountDeduct());
-            
             // Contact cancels any active speed power-up and clears the fade effect flags.
             CubeMotor.ExtraSpeed = 0;//remove use pwoer up status
             ScreenEffectA_Fade.InEffect = false;//fix effect bug
@@ -85,6 +83,8 @@ public class Action_ObjectShockSolid_Classic_GameOver : MonoBehaviour
                 StartCoroutine_Auto(ShockBtnLock());  
                 print("D");              
             }
+            // Lives are taken after the checks above, which need the life that this contact ends.
+            StartCoroutine_Auto(LifeCountDeduct());
             // The exit trigger delay is static and shared, so only one obstacle starts it at a
             // time.
             if(!ActionInGameInfoSetup.TriggerDelayForExit){

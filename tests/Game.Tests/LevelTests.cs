@@ -208,11 +208,12 @@ object OBJ_CoinB InGameCoinFX Renderer Animation Collider
 		[Theory]
 		[InlineData("Action_ObjectShockSolidNot_GameOver", "enter \"Action Main Character\" Laser", 0, true)]
 		[InlineData("Action_ObjectShockSolidNot_GameOver", "enter \"Action Main Character\" Laser", 1, false)]
-		[InlineData("Action_ObjectShockSolid_Classic_GameOver", "touch \"Action Main Character\" Laser 0.5", 0, true)]
+		[InlineData("Action_ObjectShockSolid_Classic_GameOver", "touch \"Action Main Character\" Laser 0", 0, true)]
 		public void GameOverHazardEndsTheRunAndTheFourthDeathShowsAnAdUnlessRemoved(string hazard, string contact, int removeAd, bool shown)
 		{
 			Play(Level + "pref PlayerDeathCountForAdMobInterstitial 3\npref AdMobReady 1\npref RemoveAD " + removeAd
 				+ "\nobject Laser " + hazard + " Renderer Collider\n" + Calibrate + contact);
+			Assert.Equal(0.5f, Find("InGamePureWhite01").guiTexture.color.a);
 			Assert.Equal(0, InGameLifeCount.LifeCount);
 			Assert.True(InGameLifeCount.GameOverTag);
 			Play("wait 2");
