@@ -192,13 +192,12 @@ public class InGameShockWhite : MonoBehaviour {
 			guiTexture.color = _color;
 			
 			yield return null;
-			// ShockWhite is disabled after every frame, while alpha keeps being updated.
-			ShockWhite.enabled = false;
 
 
 			//TimeChange
 			ElapsedTime += Time.deltaTime;
 		}
+		ShockWhite.enabled = false;
 
 		}
 	/// <summary>

@@ -205,6 +205,19 @@ object OBJ_CoinB InGameCoinFX Renderer Animation Collider
 			Assert.Empty(Host.Errors);
 		}
 
+		[Fact]
+		public void ShockZoneTakesALifeAndItsWhiteFlashFadesOutInView()
+		{
+			Play(Level + "object StarPOS0\nobject Zone ObjectTrigger Collider\nset Zone.ObjectTrigger.ShockSwitch 1\nset Zone.ObjectTrigger.InstantiateOBJ @Spark\n"
+				+ Calibrate + "enter \"Action Main Character\" Zone\nwait 0.05\nexit \"Action Main Character\" Zone\nwait 1");
+			Assert.Equal(2, InGameLifeCount.LifeCount);
+			Assert.True(Find("InGamePureWhite01").guiTexture.enabled);
+			Assert.InRange(Find("InGamePureWhite01").guiTexture.color.a, 0.1f, 0.25f);
+			Play("wait 1.1");
+			Assert.False(Find("InGamePureWhite01").guiTexture.enabled);
+			Assert.Empty(Host.Errors);
+		}
+
 		[Theory]
 		[InlineData("Action_ObjectShockSolidNot_GameOver", "enter \"Action Main Character\" Laser", 0, true)]
 		[InlineData("Action_ObjectShockSolidNot_GameOver", "enter \"Action Main Character\" Laser", 1, false)]
